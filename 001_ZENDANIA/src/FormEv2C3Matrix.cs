@@ -5,7 +5,6 @@ using System.Resources;
 using System.Reflection;
 using System.Windows.Forms;
 
-using LibEv2SRA;
 using LibE2;
 using LibE2.DAO;
 

@@ -5,9 +5,7 @@ using System.Reflection;
 using System.Collections.Generic;
 
 using LibCore;
-using LibEv2SRA;
-using LibE2 = LibEv2SRA.v2;
-using LibE2DAO = LibEv2SRA.v2.DAO;
+using LibE2DAO = LibE2.DAO;
 
 namespace ZENDANIA
 {

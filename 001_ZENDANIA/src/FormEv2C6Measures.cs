@@ -442,7 +442,7 @@ namespace ZENDANIA
             this.Text = lg_ResourceManager.GetString("ZENDANIA_FormEv2C6Measures_Title");
             // buttons
             this.ButtonAdd.Text = lg_ResourceManager.GetString("ZENDANIA_FormEv2C6Measures_ButtonAdd");
-            this.ButtonModify.Text = lg_ResourceManager.GetString("ZENDANIA_FFormEv2C6Measures_ButtonModify");
+            this.ButtonModify.Text = lg_ResourceManager.GetString("ZENDANIA_FormEv2C6Measures_ButtonModify");
             this.ButtonDelete.Text = lg_ResourceManager.GetString("ZENDANIA_FormEv2C6Measures_ButtonDelete");
             // group boxes
             this.GroupBoxDescription.Text = lg_ResourceManager.GetString("ZENDANIA_FormEv2C6Measures_GroupBoxDescription");

@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Resources;
 using System.Reflection;
-using LibEv2SRA;
+using LibE2;
 using LibCore;
 using LibE2.DAO;
 

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using LibCore;
-using LibEv2SRA;
+using LibE2;
 
 namespace ZENDANIA
 {

@@ -127,7 +127,7 @@ namespace ZENDANIA
 				lo_Settings.EbiosVersion = "EBIOS v2 light";
 				// The file must exist before RiskAnalysis opens it to add the first version, so
 				// CreateFile has to come first.
-				XmlRiskAnalysisFile.CreateFile(loa_File, lo_Settings);
+				LibE2.DAO.XmlRiskAnalysisFile.CreateFile(loa_File, lo_Settings);
 				// Add version EBIOS v2 light
 				sVersion ls_Version = new sVersion();
 				// A light analysis starts with one version record, id 0, dated today in the
@@ -143,7 +143,7 @@ namespace ZENDANIA
 			else if (RadioButtonEv2.Checked)
 			{
 				lo_Settings.EbiosVersion = "EBIOS v2";
-				XmlRiskAnalysisFile.CreateFile(loa_File, lo_Settings);
+				LibE2.DAO.XmlRiskAnalysisFile.CreateFile(loa_File, lo_Settings);
 				MDIParentForm.TempSRAFile = loa_File;
 			}
 			else

@@ -43,7 +43,6 @@ namespace ZENDANIA
         /// Gets or sets the variable containing of the risk management.
         /// </summary>
         public LibE2.RiskAnalysis RAEbiosv2;
-        private ResourceManager lg_ResourceManager;
         /// <summary>
         /// Fills risks names in terms of the risk level (opportunity*severity) and the coverage for appropriate ListBox in tab 6.0
         /// </summary>

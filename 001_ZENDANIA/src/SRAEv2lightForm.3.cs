@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using E2Manage;
 using LibE2.DAO;
 using LibCore;
 

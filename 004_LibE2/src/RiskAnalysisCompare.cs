@@ -1,4 +1,3 @@
-using LibE2.Common;
 using LibE2.DAO;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,3 @@
-using LibE2.Common;
 using LibE2.DAO;
 
 namespace LibE2.DAO

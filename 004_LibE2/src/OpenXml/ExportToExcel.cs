@@ -13,7 +13,6 @@ using System.Xml;
 using System.Text.RegularExpressions;
 
 using LibE2.DAO;
-using LibCore.Exceptions;
 
 namespace LibE2.OpenXml
 {
