@@ -1,0 +1,35 @@
+using System.Diagnostics;
+using System.IO;
+using Microsoft.Win32;
+using Xunit;
+
+namespace ZENDANIA.Tests
+{
+    public class FileRegistrationTests
+    {
+        static void Run(string argument)
+        {
+            string exe = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "FileRegistration.exe");
+            using (Process process = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" {1}", exe, argument)) { UseShellExecute = false, RedirectStandardError = true }))
+            {
+                string error = process.StandardError.ReadToEnd();
+                Assert.True(process.WaitForExit(60000));
+                Assert.True(process.ExitCode == 0, error);
+            }
+        }
+
+        [Fact]
+        public void RegisterThenUnregisterTheStudyExtension()
+        {
+            Run("-register");
+            using (RegistryKey extension = Registry.ClassesRoot.OpenSubKey(".esra"))
+                Assert.Equal("FileESRA", extension.GetValue(null));
+            using (RegistryKey command = Registry.ClassesRoot.OpenSubKey(@"FileESRA\Shell\OpenSRA\command"))
+                Assert.Contains("ZENDANIA.exe", (string)command.GetValue(null));
+
+            Run("-unregister");
+            Assert.Null(Registry.ClassesRoot.OpenSubKey(".esra"));
+            Assert.Null(Registry.ClassesRoot.OpenSubKey("FileESRA"));
+        }
+    }
+}
