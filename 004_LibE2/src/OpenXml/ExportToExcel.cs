@@ -846,7 +846,7 @@ namespace LibE2.OpenXml
                     }
                     else
                     {
-                        myRow = CreateRowSheet2C(currRow, "Hyposthèses", string.Empty, templateContentRowB);
+                        myRow = CreateRowSheet2C(currRow, "Hypothèses", string.Empty, templateContentRowB);
                     }
                     templateContentRowB.InsertBeforeSelf(myRow);
                     currRow++;
