@@ -923,6 +923,466 @@ namespace ZENDANIA
 
         }
 
+        /// <summary>
+        /// Shows the opportunity scale chosen in the list: the study's current scale or a library
+        /// scale.
+        /// </summary>
+        private void Ebiosv2C4Scales_SelectedIndexChanged( object sender, EventArgs e )
+        {
+
+            Ev2c4FillScale( Ev2GetSelectedScale( Ebiosv2C4Scales, RAEbiosv2.ScaleOpportunities, ScalesEbiosv2.ScalesOpportunities ) );
+
+        }
+
+        /// <summary>
+        /// Rebuilds the study's attack methods from the library methods selected in the list.
+        /// </summary>
+        private void Ev2C4SaveAttackMethods( )
+        {
+
+            RAEbiosv2.ThreatAttackMethods.Clear( );
+
+            foreach ( cAttackMethod thisAttackMethod in this.AMEbiosv2.Methods )
+            {
+
+                // The item text is built as in Ev2C4FillAttackMethods.
+                if ( Ebiosv2C4AttackMethods.SelectedItems.Contains( string.Format( "[{0}] {1}", thisAttackMethod.Code, thisAttackMethod.Name ) ) )
+                {
+                    RAEbiosv2.ThreatAttackMethods.Add( thisAttackMethod );
+                }
+
+            }
+
+        }
+
+        /// <summary>
+        /// Opens the vulnerability dialog, then derives one threat per vulnerability and one risk
+        /// per threat.
+        /// </summary>
+        private void Ebiosv2C4VulnButton_Click( object sender, EventArgs e )
+        {
+
+            // The dialog reads the attack methods and the opportunity scale from the study, and
+            // selects the first of each, so both are saved and checked first.
+            Ev2C4ObjectsSave( );
+
+            if ( RAEbiosv2.ThreatAttackMethods.Count == 0 )
+            {
+                MessageBox.Show( lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C4WarningAMText" ), lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C2WarningEntTitle" ), MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
+                return;
+            }
+
+            if ( !Ev2CheckScale( Ebiosv2C4ScaleLevelsDGV ) )
+            {
+                MessageBox.Show( lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C4WarningScaleText" ), lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C2WarningEntTitle" ), MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
+                return;
+            }
+
+            FormEv2C4Vulns frmEv2C4Vulns = new FormEv2C4Vulns( this );
+
+            frmEv2C4Vulns.ShowDialog( );
+
+            // The threat and risk dialogs find a threat's vulnerability and a risk's threat by
+            // their shared id, which ManageThreats and ManageRisks keep.
+            RAEbiosv2.ThreatVulnerabilities.Sort( new CompareVulnerabilities( ) );
+            RAEbiosv2.ManageThreats( );
+            RAEbiosv2.ManageRisks( );
+
+        }
+
+        /// <summary>
+        /// Opens the matrix of the vulnerabilities and the entities.
+        /// </summary>
+        private void Ebiosv2C4VulnMatrixButton_Click( object sender, EventArgs e )
+        {
+
+            if ( RAEbiosv2.ThreatVulnerabilities.Count == 0 )
+            {
+                MessageBox.Show( lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C4WarningVulnText" ), lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C2WarningEntTitle" ), MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
+                return;
+            }
+
+            FormEv2C3Matrix frmEv2C3Matrix = new FormEv2C3Matrix( this );
+
+            frmEv2C3Matrix.ShowDialog( );
+
+        }
+
+        /// <summary>
+        /// Opens the threat dialog. Threats come from the vulnerabilities, so there is none
+        /// without them.
+        /// </summary>
+        private void Ebiosv2C4ThreatButton_Click( object sender, EventArgs e )
+        {
+
+            if ( RAEbiosv2.ThreatVulnerabilities.Count == 0 )
+            {
+                MessageBox.Show( lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C4WarningVulnText" ), lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C2WarningEntTitle" ), MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
+                return;
+            }
+
+            // The dialog shows each threat's attack method and opportunity level from the study.
+            Ev2C4ObjectsSave( );
+
+            FormEv2C4Threat frmEv2C4Threat = new FormEv2C4Threat( this );
+
+            frmEv2C4Threat.ShowDialog( );
+
+        }
+
+        /// <summary>
+        /// Fills the opportunity scale first, then the attack methods with the study's selection.
+        /// </summary>
+        private void Ev2C4ObjectsFill( )
+        {
+
+            Ev2c4FillComboScales( );
+
+            Ev2C4FillAttackMethods( );
+
+        }
+
+        /// <summary>
+        /// Saves the selected attack methods and the opportunity scale. Vulnerabilities and
+        /// threats are written by their own dialogs.
+        /// </summary>
+        private void Ev2C4ObjectsSave( )
+        {
+
+            Ev2C4SaveAttackMethods( );
+
+            RAEbiosv2.ScaleOpportunities = Ev2GetScale( Ebiosv2C4ScaleLevelsDGV );
+
+        }
+
+        #endregion
+
+        #region CStudy 5 Risks and objectives
+
+        /// <summary>
+        /// Counts the risks per severity and opportunity in the risk grid: row 4 - n holds
+        /// severity n and column n + 1 opportunity n (Ev2PanelInitializeE4Risk).
+        /// </summary>
+        private void Ev2c5FillDataGrid( )
+        {
+
+            int[,] counts = new int[5, 5];
+
+            foreach ( cRisk thisRisk in RAEbiosv2.Risks )
+            {
+                counts[thisRisk.Severity.Maximum, thisRisk.Opportunity]++;
+            }
+
+            for ( int i = 0; i < 5; i++ )
+            {
+                for ( int j = 0; j < 5; j++ )
+                {
+                    Ebiosv2C5RiskGrid.Rows[4 - i].Cells[j + 1].Value = counts[i, j];
+                }
+            }
+
+            // The first cell of the header row stands for every risk. The list is filled here as
+            // well, since selecting a cell in code does not raise SelectionChanged on every runtime.
+            Ebiosv2C5RiskGrid.Rows[5].Cells[0].Selected = true;
+            Ev2C5FillRisks( -1, -1 );
+
+        }
+
+        /// <summary>
+        /// Lists the risks of a severity and an opportunity; a negative value stands for any.
+        /// </summary>
+        private void Ev2C5FillRisks( int severity, int opportunity )
+        {
+
+            Ebiosv2C5Risks.Items.Clear( );
+
+            foreach ( cRisk thisRisk in RAEbiosv2.Risks )
+            {
+                if ( ( severity < 0 || thisRisk.Severity.Maximum == severity ) && ( opportunity < 0 || thisRisk.Opportunity == opportunity ) )
+                {
+                    Ebiosv2C5Risks.Items.Add( string.Format( "[{0}] {1}", thisRisk.Code, thisRisk.Name ) );
+                }
+            }
+
+            Ebiosv2C5Risks.Sorted = true;
+
+        }
+
+        /// <summary>
+        /// Lists the risks of the selected cell. The header row and the label column stand for any
+        /// severity and any opportunity.
+        /// </summary>
+        private void Ebiosv2C5RiskGrid_SelectionChanged( object sender, EventArgs e )
+        {
+
+            if ( Ebiosv2C5RiskGrid.SelectedCells.Count > 0 )
+            {
+                Ev2C5FillRisks( 4 - Ebiosv2C5RiskGrid.SelectedCells[0].RowIndex, Ebiosv2C5RiskGrid.SelectedCells[0].ColumnIndex - 1 );
+            }
+
+        }
+
+        /// <summary>
+        /// Opens the risk dialog on the risk double-clicked in the list.
+        /// </summary>
+        private void Ebiosv2C5Risks_DoubleClick( object sender, EventArgs e )
+        {
+
+            if ( Ebiosv2C5Risks.SelectedItems.Count == 1 )
+            {
+                FormEv2C5Risk frmEv2C5Risk = new FormEv2C5Risk( this, Ebiosv2C5Risks.SelectedItem.ToString( ) );
+
+                frmEv2C5Risk.ShowDialog( );
+
+                RAEbiosv2.Risks.Sort( new CompareRisks( ) );
+                Ev2c5FillDataGrid( );
+            }
+
+        }
+
+        /// <summary>
+        /// Opens the risk dialog. Risks come from the threats, so there is none before the
+        /// vulnerabilities.
+        /// </summary>
+        private void Ebiosv2C5RiskButton_Click( object sender, EventArgs e )
+        {
+
+            if ( RAEbiosv2.Risks.Count == 0 )
+            {
+                MessageBox.Show( lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C5WarningVulnText" ), lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C2WarningEntTitle" ), MessageBoxButtons.OK, MessageBoxIcon.Warning );
+                return;
+            }
+
+            FormEv2C5Risk frmEv2C5Risk = new FormEv2C5Risk( this );
+
+            frmEv2C5Risk.ShowDialog( );
+
+            // The dialog may rename risks, so the list is refilled in code order.
+            RAEbiosv2.Risks.Sort( new CompareRisks( ) );
+            Ev2c5FillDataGrid( );
+
+        }
+
+        /// <summary>
+        /// Opens the objective dialog, which lists the enabled levels of the objective scale and
+        /// selects the first one.
+        /// </summary>
+        private void Ebiosv2C5ObjButton_Click( object sender, EventArgs e )
+        {
+
+            Ev2C5ObjectsSave( );
+
+            if ( !Ev2CheckScale( Ebiosv2C5ScaleLevelsDGV ) )
+            {
+                MessageBox.Show( lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C4WarningScaleText" ), lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C2WarningEntTitle" ), MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
+                return;
+            }
+
+            FormEv2C5Objectives frmEv2C5Objectives = new FormEv2C5Objectives( this );
+
+            frmEv2C5Objectives.ShowDialog( );
+
+            RAEbiosv2.Objectives.Sort( new CompareObjectives( ) );
+
+        }
+
+        /// <summary>
+        /// Opens the matrix of the risks and the objectives, which needs both.
+        /// </summary>
+        private void Ebiosv2C5MatriButton_Click( object sender, EventArgs e )
+        {
+
+            if ( RAEbiosv2.Objectives.Count == 0 )
+            {
+                MessageBox.Show( lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C5WarningObjText" ), lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C2WarningEntTitle" ), MessageBoxButtons.OK, MessageBoxIcon.Warning );
+                return;
+            }
+
+            if ( RAEbiosv2.Risks.Count == 0 )
+            {
+                MessageBox.Show( lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C5WarningVulnText" ), lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C2WarningEntTitle" ), MessageBoxButtons.OK, MessageBoxIcon.Warning );
+                return;
+            }
+
+            // The matrix offers the enabled levels of the objective scale.
+            Ev2C5ObjectsSave( );
+
+            FormEv2C5Matrix frmEv2C5Matrix = new FormEv2C5Matrix( this );
+
+            frmEv2C5Matrix.ShowDialog( );
+
+        }
+
+        /// <summary>
+        /// Fills the objective scale list as Ev2c4FillComboScales fills the opportunity one.
+        /// </summary>
+        private void Ev2c5FillComboScales( )
+        {
+
+            string defaultScale = string.Empty;
+
+            Ebiosv2C5Scales.Items.Clear( );
+
+            foreach ( cScaleSimple thisScale in this.ScalesEbiosv2.ScalesObjectives )
+            {
+                if ( thisScale.DefaultScale == true )
+                {
+                    defaultScale = string.Format( "{0} [{1}]", thisScale.Name, lg_ResourceManager.GetString( "Global_Default" ) );
+                    Ebiosv2C5Scales.Items.Add( defaultScale );
+                }
+                else
+                {
+                    Ebiosv2C5Scales.Items.Add( thisScale.Name );
+                }
+            }
+
+            Ebiosv2C5Scales.Sorted = true;
+            Ebiosv2C5Scales.Sorted = false;
+
+            if ( this.RAEbiosv2.ScaleObjectives != null )
+            {
+                Ebiosv2C5Scales.Items.Insert( 0, lg_ResourceManager.GetString( "Global_CurrentScale" ) );
+                Ebiosv2C5Scales.SelectedIndex = 0;
+            }
+            else
+            {
+                Ebiosv2C5Scales.SelectedItem = defaultScale;
+            }
+
+        }
+
+        /// <summary>
+        /// Copies an objective scale into its level grid, row n holding level n.
+        /// </summary>
+        private void Ev2c5FillScale( cScaleSimple scale )
+        {
+
+            sLevel[] levels = { scale.Levels.Level0, scale.Levels.Level1, scale.Levels.Level2, scale.Levels.Level3, scale.Levels.Level4 };
+
+            for ( int i = 0; i < 5; i++ )
+            {
+                Ebiosv2C5ScaleLevelsDGV.Rows[i].Cells[0].Value = levels[i].Enabled;
+                Ebiosv2C5ScaleLevelsDGV.Rows[i].Cells[2].Value = levels[i].Description;
+            }
+
+        }
+
+        private void Ebiosv2C5Scales_SelectedIndexChanged( object sender, EventArgs e )
+        {
+
+            Ev2c5FillScale( Ev2GetSelectedScale( Ebiosv2C5Scales, RAEbiosv2.ScaleObjectives, ScalesEbiosv2.ScalesObjectives ) );
+
+        }
+
+        /// <summary>
+        /// Recomputes the risks first, so the grid counts current severities and opportunities.
+        /// </summary>
+        private void Ev2C5ObjectsFill( )
+        {
+
+            RAEbiosv2.UpdateRisks( );
+
+            Ev2c5FillDataGrid( );
+
+            Ev2c5FillComboScales( );
+
+        }
+
+        /// <summary>
+        /// Saves the objective scale; objectives are written by their own dialogs.
+        /// </summary>
+        private void Ev2C5ObjectsSave( )
+        {
+
+            RAEbiosv2.ScaleObjectives = Ev2GetScale( Ebiosv2C5ScaleLevelsDGV );
+
+        }
+
+        #endregion
+
+        #region Scales of steps 4 and 5
+
+        /// <summary>
+        /// Returns the scale chosen in a scale list: the study's current scale for the
+        /// "current scale" entry, else the library scale of that name, without the default
+        /// suffix.
+        /// </summary>
+        private cScaleSimple Ev2GetSelectedScale( ComboBox scalelist, cScaleSimple currentscale, List<cScaleSimple> libraryscales )
+        {
+
+            string scalename = scalelist.SelectedItem.ToString( );
+
+            if ( string.Compare( scalename, lg_ResourceManager.GetString( "Global_CurrentScale" ) ) == 0 )
+            {
+                return currentscale;
+            }
+
+            if ( scalename.EndsWith( string.Format( " [{0}]", lg_ResourceManager.GetString( "Global_Default" ) ) ) )
+            {
+                scalename = scalename.Substring( 0, scalename.IndexOf( string.Format( " [{0}]", lg_ResourceManager.GetString( "Global_Default" ) ) ) );
+            }
+
+            return libraryscales.Find( searchscale => searchscale.Name == scalename );
+
+        }
+
+        /// <summary>
+        /// Builds the study's current scale from a level grid, as Ev2c3SaveScale does: row n holds
+        /// level n, cell 0 its enabled flag and cell 2 its description.
+        /// </summary>
+        private cScaleSimple Ev2GetScale( DataGridView scalegrid )
+        {
+
+            cScaleSimple createdScale = new cScaleSimple( );
+            sLevel[] levels = new sLevel[5];
+
+            createdScale.Id = 100;
+            createdScale.Name = lg_ResourceManager.GetString( "Global_CurrentScale" );
+            createdScale.Description = lg_ResourceManager.GetString( "Global_CurrentScale" );
+            createdScale.DefaultScale = false;
+
+            for ( int i = 0; i < 5; i++ )
+            {
+                levels[i].Enabled = Convert.ToBoolean( scalegrid.Rows[i].Cells[0].Value.ToString( ) );
+                if ( scalegrid.Rows[i].Cells[2].Value == null )
+                {
+                    levels[i].Description = string.Format( "[{0}]", lg_ResourceManager.GetString( "Global_UnusedValue" ) );
+                }
+                else
+                {
+                    levels[i].Description = scalegrid.Rows[i].Cells[2].Value.ToString( );
+                }
+            }
+
+            createdScale.Levels.Level0 = levels[0];
+            createdScale.Levels.Level1 = levels[1];
+            createdScale.Levels.Level2 = levels[2];
+            createdScale.Levels.Level3 = levels[3];
+            createdScale.Levels.Level4 = levels[4];
+
+            return createdScale;
+
+        }
+
+        /// <summary>
+        /// Tells whether a level grid has an enabled level: the dialogs list only the enabled
+        /// levels and select the first one.
+        /// </summary>
+        private bool Ev2CheckScale( DataGridView scalegrid )
+        {
+
+            foreach ( DataGridViewRow dgvrow in scalegrid.Rows )
+            {
+                if ( Convert.ToBoolean( dgvrow.Cells[0].Value ) )
+                {
+                    return true;
+                }
+            }
+
+            return false;
+
+        }
+
         #endregion
 
     }

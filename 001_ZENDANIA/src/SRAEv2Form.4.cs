@@ -44,6 +44,19 @@ namespace ZENDANIA
         /// </summary>
         public LibE2.RiskAnalysis RAEbiosv2;
         /// <summary>
+        /// Gets or sets the language of the risk management; the dialogs read it too.
+        /// </summary>
+        public string SRALanguage;
+        /// <summary>
+        /// Scales and attack methods of the library, offered as templates in tabs 3.0 to 5.0.
+        /// </summary>
+        private LibE2.Scales ScalesEbiosv2;
+        private LibE2.AttackMethods AMEbiosv2;
+        /// <summary>
+        /// Comparison of the two versions chosen in tab 8.0.
+        /// </summary>
+        private LibE2.RiskAnalysisCompare SRAVersions;
+        /// <summary>
         /// Fills risks names in terms of the risk level (opportunity*severity) and the coverage for appropriate ListBox in tab 6.0
         /// </summary>
         /// <param name="risklevel">risk level (opportunity*severity)</param>
@@ -390,6 +403,44 @@ namespace ZENDANIA
             }
             FormEv2C6MatMR eventtab = new FormEv2C6MatMR(this);
             eventtab.ShowDialog();
+        }
+        /// <summary>
+        /// Fills the sorted list of measures in tab 6.0.
+        /// </summary>
+        private void Ev2C6FillMeasures()
+        {
+            Ebiosv2C6Measures.Items.Clear();
+            // The measure dialog selects the measure by this "[Code] Name" text.
+            foreach (LibE2.DAO.cObjective iter in RAEbiosv2.Measures)
+            {
+                Ebiosv2C6Measures.Items.Add(string.Format("[{0}] {1}", iter.Code, iter.Name));
+            }
+            Ebiosv2C6Measures.Sorted = true;
+        }
+        /// <summary>
+        /// Fills the risk grid of tab 6.0 with the number of risks per risk level and coverage level.
+        /// </summary>
+        private void Ev2c6FillDataGrid()
+        {
+            // Same risk level and coverage level as in Ev2C6FillRisks, so that a cell lists the
+            // risks it counts.
+            int[,] counts = new int[5, 10];
+            foreach (LibE2.DAO.cRisk iter in RAEbiosv2.Risks)
+            {
+                counts[iter.Severity.Maximum * iter.Opportunity / 4, iter.MeasuresCoverage.GetGridCoverageLevel()]++;
+            }
+            // Row 4 - n holds risk level n and column n + 1 coverage level n.
+            for (int i = 0; i < 5; i++)
+            {
+                for (int j = 0; j < 10; j++)
+                {
+                    Ebiosv2C6RiskGrid.Rows[4 - i].Cells[j + 1].Value = counts[i, j];
+                }
+            }
+            // The first cell of the header row stands for every risk. The list is filled here as
+            // well, since selecting a cell in code does not raise SelectionChanged on every runtime.
+            Ebiosv2C6RiskGrid.Rows[5].Cells[0].Selected = true;
+            Ev2C6FillRisks(-1, -1);
         }
         /// <summary>
         /// At updating, fills objects in tab 6.0.
