@@ -29,7 +29,11 @@ namespace ZENDANIA
         private System.Windows.Forms.Label LabelDesc;
         private System.Windows.Forms.Label LabelCategory;
         private System.Windows.Forms.Button ButtonModify;
-        private SRAEv2lightForm MyParent;
+        private StudyRef MyParent;
+        /// <summary>
+        /// Both study windows open this dialog, and it reads nothing of them but their study.
+        /// </summary>
+        private class StudyRef { public LibE2.RiskAnalysis RAEbiosv2; }
 
         protected override void Dispose(bool disposing)
         {
@@ -289,7 +293,7 @@ namespace ZENDANIA
             InitializeComponent();
             // MyParent must be set before the fill calls, because FillListBox and
             // FillSupportedAssets read MyParent.RAEbiosv2.
-            MyParent = FormCaller;
+            MyParent = new StudyRef { RAEbiosv2 = FormCaller.RAEbiosv2 };
 
             UpdateLanguage();
             // The categories must be filled before FillListBox, because loading the first entity
@@ -301,13 +305,28 @@ namespace ZENDANIA
         public FormEv2LightC2Entity(SRAEv2lightForm FormCaller,string selecteditem)
         {
             InitializeComponent();
-            MyParent = FormCaller;
+            MyParent = new StudyRef { RAEbiosv2 = FormCaller.RAEbiosv2 };
 
             UpdateLanguage();
             FillComboBox();
             FillListBox(MyParent.RAEbiosv2.Entities);
             // This runs after FillListBox has selected the first item. The string must match the
             // "[Code] Name" display form to select it.
+            ListBoxEntities.SelectedItem = selecteditem;
+        }
+
+        public FormEv2LightC2Entity(SRAEv2Form FormCaller)
+        {
+            InitializeComponent();
+            MyParent = new StudyRef { RAEbiosv2 = FormCaller.RAEbiosv2 };
+
+            UpdateLanguage();
+            FillComboBox();
+            FillListBox(MyParent.RAEbiosv2.Entities);
+        }
+
+        public FormEv2LightC2Entity(SRAEv2Form FormCaller, string selecteditem) : this(FormCaller)
+        {
             ListBoxEntities.SelectedItem = selecteditem;
         }
 

@@ -329,6 +329,15 @@ namespace ZENDANIA
             // refreshing the list reloads the selected version.
             this.Ev2C1FillVersions(int.Parse(Ebiosv2C1Versions.SelectedItem.ToString()));
             this.RAEbiosv2.LoadRAVersion(int.Parse(Ebiosv2C1Versions.SelectedItem.ToString()));
+            // Every step is refilled from the loaded version, so that leaving this tab does not save
+            // the previous version's screen values into it.
+            this.Ev2C2ObjectsFill();
+            this.Ev2C3ObjectsFill();
+            this.Ev2C4ObjectsFill();
+            this.Ev2C5ObjectsFill();
+            this.Ev2C6ObjectsFill();
+            this.Ev2C7ObjectsFill();
+            this.Ev2C8ObjectsFill();
         }
         private void Ebiosv2C1VersionButtonAdd_Click(object sender, EventArgs e)
         {
@@ -474,7 +483,7 @@ namespace ZENDANIA
         }
         private void Ebiosv2C2Entities_DoubleClick(object sender, EventArgs e)
         {
-            FormEv2C2Entity objFormEv2C2Entity;
+            FormEv2LightC2Entity objFormEv2C2Entity;
             // Entities may be created before any asset exists only if the user confirms the
             // warning. Both branches then open the same dialog, re-sort the entities and refresh
             // the list.
@@ -489,25 +498,25 @@ namespace ZENDANIA
                 if (rslt != DialogResult.Yes)
                     return;
                 if (this.Ebiosv2C2Entities.SelectedItems.Count == 1)
-                    objFormEv2C2Entity = new FormEv2C2Entity(this, this.Ebiosv2C2Entities.SelectedItem.ToString());
+                    objFormEv2C2Entity = new FormEv2LightC2Entity(this, this.Ebiosv2C2Entities.SelectedItem.ToString());
                 else
-                    objFormEv2C2Entity = new FormEv2C2Entity(this);
+                    objFormEv2C2Entity = new FormEv2LightC2Entity(this);
                 objFormEv2C2Entity.ShowDialog();
                 this.RAEbiosv2.Entities.Sort(new LibE2.DAO.CompareEntities());
                 this.Ev2C2FillEntities();
                 return;
             }
             if (this.Ebiosv2C2Entities.SelectedItems.Count == 1)
-                objFormEv2C2Entity = new FormEv2C2Entity(this, this.Ebiosv2C2Entities.SelectedItem.ToString());
+                objFormEv2C2Entity = new FormEv2LightC2Entity(this, this.Ebiosv2C2Entities.SelectedItem.ToString());
             else
-                objFormEv2C2Entity = new FormEv2C2Entity(this);
+                objFormEv2C2Entity = new FormEv2LightC2Entity(this);
             objFormEv2C2Entity.ShowDialog();
             this.RAEbiosv2.Entities.Sort(new LibE2.DAO.CompareEntities());
             this.Ev2C2FillEntities();
         }
         private void Ebiosv2C2EntitButton_Click(object sender, EventArgs e)
         {
-            FormEv2C2Entity objFormEv2C2Entity;
+            FormEv2LightC2Entity objFormEv2C2Entity;
             if (this.RAEbiosv2.Assets.Count == 0)
             {
                 DialogResult rslt = MessageBox.Show(String.Format(
@@ -516,13 +525,13 @@ namespace ZENDANIA
                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
                 if (rslt != DialogResult.Yes)
                     return;
-                objFormEv2C2Entity = new FormEv2C2Entity(this);
+                objFormEv2C2Entity = new FormEv2LightC2Entity(this);
                 objFormEv2C2Entity.ShowDialog();
                 this.RAEbiosv2.Entities.Sort(new LibE2.DAO.CompareEntities());
                 this.Ev2C2FillEntities();
                 return;
             }
-            objFormEv2C2Entity = new FormEv2C2Entity(this);
+            objFormEv2C2Entity = new FormEv2LightC2Entity(this);
             objFormEv2C2Entity.ShowDialog();
             this.RAEbiosv2.Entities.Sort(new LibE2.DAO.CompareEntities());
             this.Ev2C2FillEntities();
