@@ -75,7 +75,7 @@ namespace ZENDANIA
                 cTmpDGVCheckColumn.Name = string.Format("Entity{0}", item.Id.ToString());
                 cTmpDGVCheckColumn.HeaderText = item.Code;
                 cTmpDGVCheckColumn.ToolTipText = string.Format("[{0}] {1}", item.Code, item.Name);
-                cTmpDGVCheckColumn.FlatStyle = FlatStyle.Popup;
+                cTmpDGVCheckColumn.FlatStyle = FlatStyle.Flat;
                 cTmpDGVCheckColumn.DefaultCellStyle.BackColor = System.Drawing.Color.White;
                 cTmpDGVCheckColumn.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.White;
                 cTmpDGVCheckColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;

@@ -72,7 +72,7 @@ namespace ZENDANIA
 				MyColCheckBox.Name = string.Format("Vuln{0}", MyVuln.Id.ToString());
 				MyColCheckBox.HeaderText = MyVuln.Code;
 				MyColCheckBox.ToolTipText = string.Format("[{0}] {1}", MyVuln.Code, MyVuln.Name);
-				MyColCheckBox.FlatStyle = FlatStyle.Popup;
+				MyColCheckBox.FlatStyle = FlatStyle.Flat;
 				
 				MyColCheckBox.DefaultCellStyle.BackColor = Color.White;
 				MyColCheckBox.DefaultCellStyle.SelectionBackColor = Color.White;

@@ -80,7 +80,7 @@ namespace ZENDANIA
 				col_Entity.Name = string.Format("Entity{0}",entity.Id.ToString());
 				col_Entity.HeaderText = entity.Code;
                 col_Entity.ToolTipText = string.Format("[{0}] {1}", entity.Code, entity.Name);
-                col_Entity.FlatStyle = FlatStyle.Popup;
+                col_Entity.FlatStyle = FlatStyle.Flat;
 				col_Entity.DefaultCellStyle.BackColor = Color.White;
 				col_Entity.DefaultCellStyle.SelectionBackColor =  Color.White;
 				col_Entity.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;

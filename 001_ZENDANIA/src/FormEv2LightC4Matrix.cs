@@ -74,7 +74,7 @@ namespace ZENDANIA
                 newvuln.Name = string.Format("Vuln{0}", vuln.Id.ToString());
                 newvuln.HeaderText = vuln.Code;
                 newvuln.ToolTipText = string.Format("[{0}] {1}", vuln.Code, vuln.Name);
-                newvuln.FlatStyle = FlatStyle.Popup;
+                newvuln.FlatStyle = FlatStyle.Flat;
                 newvuln.DefaultCellStyle.BackColor = Color.White;
                 newvuln.DefaultCellStyle.SelectionBackColor = Color.White;
                 newvuln.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
