@@ -57,13 +57,14 @@ namespace ZENDANIA
 
 		void SRAEv2lightForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// Closing is only cancelled by Cancel. Yes and No both let the window close and remove
-			// this file from MDIParentForm.ListOfOpenedSRA, and neither answer calls SaveEbiosv2
-			// in this handler. The title shown in brackets is the current window Text, so it
-			// carries the file name set in UpdateLanguage.
+			// Closing is only cancelled by Cancel. Yes saves the study first; Yes and No both let
+			// the window close and remove this file from MDIParentForm.ListOfOpenedSRA. The title
+			// shown in brackets is the current window Text, so it carries the file name set in
+			// UpdateLanguage.
 			switch(MessageBox.Show(String.Format("[{0}]{1}{1}{2}", Text, Environment.NewLine, lg_ResourceManager.GetString("ZENDANIA_SRAEv2Form_WarningCloseText")), lg_ResourceManager.GetString("ZENDANIA_SRAEv2Form_WarningCloseTitle"), MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question))
 		    {
 				case System.Windows.Forms.DialogResult.Yes:
+					SaveEbiosv2();
 					MDIParentForm.ListOfOpenedSRA.Remove(SRAFile);
 					break;
 				case System.Windows.Forms.DialogResult.No:
