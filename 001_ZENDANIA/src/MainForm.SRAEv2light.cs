@@ -170,6 +170,8 @@ namespace ZENDANIA
 			this.Ebiosv2Controls.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
 			this.Ebiosv2Controls.TabIndex = 0;
 			this.Ebiosv2Controls.SelectedIndexChanged += new System.EventHandler(this.Ebiosv2Controls_SelectedIndexChanged);
+			this.Ebiosv2Controls.Enter += new System.EventHandler(this.SRAEv2lightForm_Activated);
+			this.Ebiosv2Controls.GotFocus += new System.EventHandler(this.SRAEv2lightForm_Activated);
 			// 
 			// Ebiosv2Control2
 			// 

@@ -78,7 +78,8 @@ namespace ZENDANIA
 		/// <summary>
 		/// Several study windows can use different languages on the same thread. Re-applying the
 		/// language each time this window gets focus restores its own culture and texts after
-		/// another window has changed them.
+		/// another window has changed them. Mono raises no Activated for an MDI child, so this
+		/// also runs when the focus enters the window's tabs.
 		/// </summary>
 		void SRAEv2lightForm_Activated(object sender, System.EventArgs e)
 		{
