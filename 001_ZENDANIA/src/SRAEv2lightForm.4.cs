@@ -62,9 +62,11 @@ namespace ZENDANIA
         // The dialog may have added or changed risks, so the list is sorted again before it is
         // shown.
         RAEbiosv2.Risks.Sort(new CompareRisks());
-        // Selecting row 5, column 0 fires SelectionChanged with line -1 and column -1, so the risk
-        // list is refilled after the dialog has closed.
+        // Selecting row 5, column 0 clears the grid's filter, and the risk list is refilled after
+        // the dialog has closed: no SelectionChanged comes when that cell is already selected,
+        // nor under Mono.
         Ebiosv2C5RiskGrid.Rows[5].Cells[0].Selected = true;
+        Ev2C5FillRisks();
       }
     }
     
@@ -81,8 +83,9 @@ namespace ZENDANIA
         FormRisks.ShowDialog();
         // The list is re-sorted after the dialog for the same reason as on double-click.
         RAEbiosv2.Risks.Sort(new CompareRisks());
-        // This reselection refills the risk list through SelectionChanged.
+        // This reselection clears the grid's filter, and the risk list is refilled.
         Ebiosv2C5RiskGrid.Rows[5].Cells[0].Selected = true;
+        Ev2C5FillRisks();
       }
     }
 
