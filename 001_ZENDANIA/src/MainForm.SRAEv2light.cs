@@ -762,6 +762,7 @@ namespace ZENDANIA
 			// 
 			this.Assets.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
 			dataGridViewCellStyle12.SelectionBackColor = System.Drawing.Color.White;
+			dataGridViewCellStyle12.SelectionForeColor = System.Drawing.SystemColors.WindowText;
 			this.Assets.DefaultCellStyle = dataGridViewCellStyle12;
 			this.Assets.HeaderText = "Bien essentiel";
 			this.Assets.Name = "Assets";
