@@ -289,9 +289,9 @@ namespace ZENDANIA
                 return;
             }
 
-            // The first selected cell's value names the asset passed to the dialog, so that cell
-            // must hold a value.
-            string tmpselectedasset = Ebiosv2C3Needs.SelectedCells[0].Value.ToString();
+            // The asset cell of the first selected cell's row names the asset passed to the
+            // dialog, whichever column was double-clicked.
+            string tmpselectedasset = Ebiosv2C3Needs.Rows[Ebiosv2C3Needs.SelectedCells[0].RowIndex].Cells[0].Value.ToString();
             // The scale is saved first so the dialog works against the levels currently shown, not
             // the last stored ones.
             Ev2c3SaveScale();
