@@ -168,8 +168,10 @@ namespace ZENDANIA
 
     void Ebiosv2C7BrowseTemplates_Click(object sender, EventArgs e)
     {
-      // The template folder opens in the shell's file browser.
-      Process.Start(TemplateFiles.GetFolder());
+      // The template folder opens in the desktop's file browser (xdg-open). Mono's Process.Start
+      // of a folder fails, and MONO_IOMAP does not map a path handed to another program, so the
+      // path goes with forward slashes.
+      Process.Start("xdg-open", "\"" + TemplateFiles.GetFolder().Replace('\\', '/') + "\"");
     }
     
     void Ebiosv2C7ExcelExport_Click(object sender, EventArgs e)
@@ -274,8 +276,9 @@ namespace ZENDANIA
                                  System.Windows.Forms.MessageBoxIcon.Question);
               if (dlResult == DialogResult.Yes)
               {
-                // The file is opened with its associated application through the shell.
-                Process.Start(saveFileDialog.FileName);
+                // The file is opened with its associated application through the desktop
+                // (xdg-open), as Mono's Process.Start of a document fails.
+                Process.Start("xdg-open", "\"" + saveFileDialog.FileName + "\"");
               }
             }
           }
