@@ -284,8 +284,9 @@ namespace LibE2.OpenXml
         /// <summary>
         /// Builds a cell at column header and row index that takes its style from templateCell, so
         /// new rows look like the template row. A DateTime is stored as an OLE Automation serial
-        /// number, not as text. A string is written as an inline String type. Any other value goes
-        /// through ToString, so a null value of another type throws.
+        /// number, not as text. A string is written as an inline String type, and so is a null
+        /// value (an empty cell): the rows pass their texts as strings, and a text never set, such
+        /// as the description of a security need, is null. Any other value goes through ToString.
         /// </summary>
         private static Cell CreateCellFromTemplate(string header, Int32 index,
             Cell templateCell, object value)
@@ -302,7 +303,7 @@ namespace LibE2.OpenXml
                 CellValue cellValue = new CellValue(dt.ToOADate().ToString());
                 cell.AppendChild(cellValue);
             }
-            else if (value is string)
+            else if (value is string || value == null)
             {
                 cell.DataType = CellValues.String;
 
