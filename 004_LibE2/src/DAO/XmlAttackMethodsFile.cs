@@ -795,7 +795,7 @@ namespace LibE2.DAO
             cAM.Id = 7;
             cAM.Category = "Evénements naturels";
             cAM.Code = "MA07";
-            cAM.Name = "Phénomène sysmique";
+            cAM.Name = "Phénomène sismique";
             cAM.Description = "Cause accidentelle : Secousse ou tremblement de terre provoquant des vibrations extrêmes ou le déclenchement d’un évènement catastrophique (raz de marée).";
 		    sIC.CritetionD = true;
             sIC.CritetionI = true;
