@@ -94,7 +94,7 @@ namespace LibE2.DAO
             criterion.DescriptionFunction = "The function behaves according to its specifications and returns results complete and accurate.";
             criterion.DescriptionInformation = "The information is accurate and complete, no unauthorized changes have been made.";
             level.Enabled = true;
-            level.Description = "Non sensible (perte de données non souhaitée mais acceptable)"; criterion.Levels.Level0 = level;
+            level.Description = "Not sensitive (data loss unwanted but acceptable)"; criterion.Levels.Level0 = level;
             level.Enabled = true;
             level.Description = "Insensitive (manual detection of data corruption)"; criterion.Levels.Level1 = level;
             level.Enabled = true;
