@@ -205,9 +205,11 @@ namespace ZENDANIA
 			Ebiosv2C8TrendsRisks.Rows[4].Cells[1].Style.BackColor = MDIParentForm.ColorLevel4Light;
 			Ebiosv2C8TrendsRisks.Rows[4].Cells[1].Style.SelectionBackColor = MDIParentForm.ColorLevel4Light;
 
-			// Selecting the last row raises SelectionChanged. That handler fills the list with the
-			// added risks, so the detail area is not left empty after a comparison.
-			Ebiosv2C8TrendsRisks.Rows[4].Cells[0].Selected = true;
+			// Making the last row current selects it, so the list is filled with the added risks
+			// and the detail area is not left empty after a comparison. The list is filled here
+			// as well, since a row that is already current raises no SelectionChanged.
+			Ebiosv2C8TrendsRisks.CurrentCell = Ebiosv2C8TrendsRisks.Rows[4].Cells[0];
+			Ev2C8FillRisksListBox();
 		}
 
 		// Affichage des types de risques détectés
@@ -441,6 +443,8 @@ namespace ZENDANIA
 			// A comparison needs exactly two saved versions to be selected.
 			if(Ebiosv2C8Versions.SelectedItems.Count == 2)
 			{
+				// Both versions are read from the file, so the version on screen is saved first.
+				SaveEbiosv2();
 				// The two version numbers are parsed from the same ninth character that the fill
 				// methods later use for the headers.
 				SRAVersions = new RiskAnalysisCompare(	SRAFile,
@@ -474,10 +478,11 @@ namespace ZENDANIA
 		// Affichage des détails des risques après une sélection dans l'analyse d'évolution de la SRA
 		private void Ebiosv2C8TrendsRisks_SelectionChanged(object sender, System.EventArgs e)
 		{
-			// The selection can change while fewer than two versions are selected, for instance
-			// during form setup. Filling the list then would read from a comparison that has not
-			// been built.
-			if(Ebiosv2C8Versions.SelectedItems.Count == 2)
+			// The selection can change while fewer than two versions are selected or before they
+			// are compared, for instance during form setup. Filling the list then would read from a
+			// comparison that has not been built. A click also empties the selection before it
+			// selects the clicked row, and the list is filled from the selected row.
+			if(Ebiosv2C8Versions.SelectedItems.Count == 2 && SRAVersions != null && Ebiosv2C8TrendsRisks.SelectedRows.Count > 0)
 			{
 				Ev2C8FillRisksListBox();
 			}
