@@ -1370,10 +1370,10 @@ namespace LibE2
             {
                 foreach (int objectiveid in measure.CoveredItemsLevel4)
                 {
-                    // The objective is not null-checked, so a measure that names a missing
-                    // objective id will fail on the next loop. Missing risk ids, in contrast, are
-                    // skipped below.
+                    // An objective removed since the measure was set covers nothing, like the
+                    // missing risk ids skipped below.
                     myobjective = this.objectives.Find(delegate(DAO.cObjective searchitem) { return searchitem.Id == objectiveid; });
+                    if (myobjective == null) continue;
 
                     foreach (int riskid in myobjective.CoveredItemsLevel4)
                     {
@@ -1413,6 +1413,7 @@ namespace LibE2
                 foreach (int objectiveid in measure.CoveredItemsLevel3)
                 {
                     myobjective = this.objectives.Find(delegate(DAO.cObjective searchitem) { return searchitem.Id == objectiveid; });
+                    if (myobjective == null) continue;
 
                     foreach (int riskid in myobjective.CoveredItemsLevel4)
                     {
@@ -1450,6 +1451,7 @@ namespace LibE2
                 foreach (int objectiveid in measure.CoveredItemsLevel2)
                 {
                     myobjective = this.objectives.Find(delegate(DAO.cObjective searchitem) { return searchitem.Id == objectiveid; });
+                    if (myobjective == null) continue;
 
                     foreach (int riskid in myobjective.CoveredItemsLevel4)
                     {
@@ -1487,6 +1489,7 @@ namespace LibE2
                 foreach (int objectiveid in measure.CoveredItemsLevel1)
                 {
                     myobjective = this.objectives.Find(delegate(DAO.cObjective searchitem) { return searchitem.Id == objectiveid; });
+                    if (myobjective == null) continue;
 
                     foreach (int riskid in myobjective.CoveredItemsLevel4)
                     {
