@@ -1174,7 +1174,7 @@ namespace ZENDANIA
 
             if ( !Ev2CheckScale( Ebiosv2C5ScaleLevelsDGV ) )
             {
-                MessageBox.Show( lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C4WarningScaleText" ), lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C2WarningEntTitle" ), MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
+                MessageBox.Show( lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C5WarningScaleText" ), lg_ResourceManager.GetString( "ZENDANIA_SRAEv2Form_Ebiosv2C2WarningEntTitle" ), MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
                 return;
             }
 

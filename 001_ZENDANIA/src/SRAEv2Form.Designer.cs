@@ -523,18 +523,18 @@ namespace ZENDANIA
 			// 
 			// Ebiosv2C1VersionButtonAdd
 			// 
-			this.Ebiosv2C1VersionButtonAdd.Location = new Point(100, 256);
+			this.Ebiosv2C1VersionButtonAdd.Location = new Point(10, 256);
 			this.Ebiosv2C1VersionButtonAdd.Name = "Ebiosv2C1VersionButtonAdd";
-			this.Ebiosv2C1VersionButtonAdd.Size = new Size(100, 23);
+			this.Ebiosv2C1VersionButtonAdd.Size = new Size(145, 23);
 			this.Ebiosv2C1VersionButtonAdd.TabIndex = 6;
 			this.Ebiosv2C1VersionButtonAdd.UseVisualStyleBackColor = true;
 			this.Ebiosv2C1VersionButtonAdd.Click += new EventHandler(this.Ebiosv2C1VersionButtonAdd_Click);
 			// 
 			// Ebiosv2C1VersionButtonRemove
 			// 
-			this.Ebiosv2C1VersionButtonRemove.Location = new Point(204, 256);
+			this.Ebiosv2C1VersionButtonRemove.Location = new Point(159, 256);
 			this.Ebiosv2C1VersionButtonRemove.Name = "Ebiosv2C1VersionButtonRemove";
-			this.Ebiosv2C1VersionButtonRemove.Size = new Size(100, 23);
+			this.Ebiosv2C1VersionButtonRemove.Size = new Size(145, 23);
 			this.Ebiosv2C1VersionButtonRemove.TabIndex = 7;
 			this.Ebiosv2C1VersionButtonRemove.UseVisualStyleBackColor = true;
 			this.Ebiosv2C1VersionButtonRemove.Click += new EventHandler(this.Ebiosv2C1VersionButtonRemove_Click);
@@ -1623,7 +1623,7 @@ namespace ZENDANIA
 			this.Ebiosv2C5LabelGBObje.Controls.Add(this.Ebiosv2C5MatriButton);
 			this.Ebiosv2C5LabelGBObje.Location = new Point(334, 242);
 			this.Ebiosv2C5LabelGBObje.Name = "Ebiosv2C5LabelGBObje";
-			this.Ebiosv2C5LabelGBObje.Size = new Size(314, 60);
+			this.Ebiosv2C5LabelGBObje.Size = new Size(314, 84);
 			this.Ebiosv2C5LabelGBObje.TabIndex = 3;
 			this.Ebiosv2C5LabelGBObje.TabStop = false;
 			// 
@@ -1631,16 +1631,16 @@ namespace ZENDANIA
 			// 
 			this.Ebiosv2C5ObjButton.Location = new Point(10, 22);
 			this.Ebiosv2C5ObjButton.Name = "Ebiosv2C5ObjButton";
-			this.Ebiosv2C5ObjButton.Size = new Size(142, 23);
+			this.Ebiosv2C5ObjButton.Size = new Size(294, 23);
 			this.Ebiosv2C5ObjButton.TabIndex = 0;
 			this.Ebiosv2C5ObjButton.UseVisualStyleBackColor = true;
 			this.Ebiosv2C5ObjButton.Click += new EventHandler(this.Ebiosv2C5ObjButton_Click);
 			// 
 			// Ebiosv2C5MatriButton
 			// 
-			this.Ebiosv2C5MatriButton.Location = new Point(162, 22);
+			this.Ebiosv2C5MatriButton.Location = new Point(10, 51);
 			this.Ebiosv2C5MatriButton.Name = "Ebiosv2C5MatriButton";
-			this.Ebiosv2C5MatriButton.Size = new Size(142, 23);
+			this.Ebiosv2C5MatriButton.Size = new Size(294, 23);
 			this.Ebiosv2C5MatriButton.TabIndex = 1;
 			this.Ebiosv2C5MatriButton.UseVisualStyleBackColor = true;
 			this.Ebiosv2C5MatriButton.Click += new EventHandler(this.Ebiosv2C5MatriButton_Click);
@@ -2160,12 +2160,13 @@ namespace ZENDANIA
 			this.Ebiosv2C8TrendsRisks.AllowUserToDeleteRows = false;
 			this.Ebiosv2C8TrendsRisks.AllowUserToResizeRows = false;
 			this.Ebiosv2C8TrendsRisks.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+			this.Ebiosv2C8TrendsRisks.ColumnHeadersVisible = false;
 			this.Ebiosv2C8TrendsRisks.Location = new Point(10, 19);
 			this.Ebiosv2C8TrendsRisks.MultiSelect = false;
 			this.Ebiosv2C8TrendsRisks.Name = "Ebiosv2C8TrendsRisks";
 			this.Ebiosv2C8TrendsRisks.RowHeadersVisible = false;
 			this.Ebiosv2C8TrendsRisks.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			this.Ebiosv2C8TrendsRisks.Size = new Size(198, 106);
+			this.Ebiosv2C8TrendsRisks.Size = new Size(198, 111);
 			this.Ebiosv2C8TrendsRisks.TabIndex = 0;
 			this.Ebiosv2C8TrendsRisks.SelectionChanged += new EventHandler(this.Ebiosv2C8TrendsRisks_SelectionChanged);
 			// 
