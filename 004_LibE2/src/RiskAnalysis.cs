@@ -1147,15 +1147,12 @@ namespace LibE2
         /// </summary>
         public void ManageThreats()
         {
-            int i = 0;
-
             foreach (DAO.cVulnerability vul in this.threatvulnerabilities)
             {
-                // Counts every vulnerability, not only new threats, so the code suffix is the
-                // vulnerability's position in the list. For example, the third vulnerability gives
-                // "Thr03". The number is padded to two digits, and positions above 99 simply grow
-                // longer.
-                i++;
+                // The code suffix is the vulnerability's id, which no other vulnerability has, so
+                // a threat added after a removal does not take the code, and its risk the name, of
+                // a threat still there. For example, the vulnerability with id 3 gives "Thr03". The
+                // number is padded to two digits, and ids above 99 simply grow longer.
 
                 // Matching is by Id equality with the vulnerability, not by
                 // RelatedVulnerabilityId.
@@ -1175,7 +1172,7 @@ namespace LibE2
                         else
                             t.Name = string.Format("{0} (ref: XX-XX)", "New threat");
 
-                        t.Code = string.Format("{1}{0:00}", i, "Thr");
+                        t.Code = string.Format("{1}{0:00}", vul.Id, "Thr");
                         t.Description = string.Format("{2} :{0}<<{1}>>", System.Environment.NewLine, vul.Description, "Description of the corresponding vulnerability");
                     }
                     else
@@ -1185,7 +1182,7 @@ namespace LibE2
                         else
                             t.Name = string.Format("{0} (ref: XX-XX)", "Nouvelle menace");
 
-                        t.Code = string.Format("{1}{0:00}", i, "Men");
+                        t.Code = string.Format("{1}{0:00}", vul.Id, "Men");
                         t.Description = string.Format("{2} :{0}<<{1}>>", System.Environment.NewLine, vul.Description, "Description de la vulnérabilité correspondante");
                     }
 
@@ -1213,8 +1210,9 @@ namespace LibE2
         }
 
         /// <summary>
-        /// Same sync as ManageThreats, except that new threat names also carry the vulnerability
-        /// id. For example, the name becomes "New threat 5 (ref: AM-V)".
+        /// Same sync as ManageThreats, except that the code suffix is the vulnerability's position
+        /// and new threat names also carry the vulnerability id. For example, the name becomes
+        /// "New threat 5 (ref: AM-V)".
         /// </summary>
         public void ManageThreatsLight()
         {
