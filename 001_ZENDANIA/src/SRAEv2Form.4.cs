@@ -552,9 +552,11 @@ namespace ZENDANIA
         /// <param name="e"></param>
         private void Ebiosv2C7BrowseTemplates_Click(object sender, EventArgs e)
         {
-            // Opens the template folder in the shell, so templates can be added there and appear
-            // the next time the combo is filled.
-            Process.Start(LibE2.OpenXml.TemplateFiles.GetFolder());
+            // Opens the template folder in the desktop's file browser (xdg-open), so templates can
+            // be added there and appear the next time the combo is filled. Mono's Process.Start of
+            // a folder fails, and MONO_IOMAP does not map a path handed to another program, so the
+            // path goes with forward slashes.
+            Process.Start("xdg-open", "\"" + LibE2.OpenXml.TemplateFiles.GetFolder().Replace('\\', '/') + "\"");
         }
         /// <summary>
         /// On agent's click, a new excel file is created from the model selected.The informations are recuperated and filled in the excel file.
@@ -657,7 +659,9 @@ namespace ZENDANIA
                             DialogResult result = MessageBox.Show(lg_ResourceManager.GetString("ZENDANIA_SRAEv2Form_Ebiosv2C7QuestionText"), lg_ResourceManager.GetString("ZENDANIA_SRAEv2Form_Ebiosv2C7QuestionTitle"), MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                             if (result == DialogResult.Yes)
                             {
-                                Process.Start(savefile.FileName);
+                                // Through the desktop (xdg-open), as Mono's Process.Start of a
+                                // document fails.
+                                Process.Start("xdg-open", "\"" + savefile.FileName + "\"");
                             }
                         }
                     }
