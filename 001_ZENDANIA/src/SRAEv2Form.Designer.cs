@@ -318,6 +318,8 @@ namespace ZENDANIA
 			this.Ebiosv2Controls.SelectedIndex = 0;
 			this.Ebiosv2Controls.TabIndex = 0;
 			this.Ebiosv2Controls.SelectedIndexChanged += new EventHandler(this.Ebiosv2Controls_SelectedIndexChanged);
+			this.Ebiosv2Controls.Enter += new EventHandler(this.SRAEv2Form_Activated);
+			this.Ebiosv2Controls.GotFocus += new EventHandler(this.SRAEv2Form_Activated);
 			// 
 			// Ebiosv2Control1
 			// 

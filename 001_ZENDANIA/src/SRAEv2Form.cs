@@ -76,7 +76,8 @@ namespace ZENDANIA
 		void SRAEv2Form_Activated(object sender, EventArgs e)
 		{
 			// The UI culture is per thread and shared by every child window, so each activation
-			// restores this analysis's own language and relabels the form.
+			// restores this analysis's own language and relabels the form. Mono raises no
+			// Activated for an MDI child, so this also runs when the focus enters the window's tabs.
 			UpdateLanguage();
 		}
 		
