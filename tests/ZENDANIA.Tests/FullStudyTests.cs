@@ -317,9 +317,32 @@ namespace ZENDANIA.Tests
         }
 
         [Fact]
-        public void StepC7ExportFillsTheTickedStepsAndRemovesTheOthers()
+        public void EachStudyWindowKeepsItsOwnLanguage()
         {
-            SRAEv2Form window = Open(Study("en-US", 6));
+            SRAEv2Form english = Open(Study("en-US", 4));
+            Gui.Call(Main, "LoadSRAFile", Study("fr-FR", 4));
+            Assert.Equal("fr-FR", Thread.CurrentThread.CurrentUICulture.Name);
+            Gui.Get<TabControl>(english, "Ebiosv2Controls").Focus();
+            Assert.Equal(new[] { "Manage vulnerabilities (2)" }, Dialog(Step(english, 4), "Ebiosv2C4VulnButton_Click", f => { }));
+        }
+
+        [Fact]
+        public void StepC7ListsTheTemplatesOpensTheirFolderAndExports()
+        {
+            SRAEv2Form window = Step(Open(Study("en-US", 6)), 7);
+            Assert.Equal(new[] { "[ZENDANIA] Default Template.xlsx" }, Gui.Get<ComboBox>(window, "Ebiosv2C7Excel").Items.Cast<string>());
+            // The folder opens through the desktop's xdg-open, here one that notes what it is given.
+            string bin = Path.GetDirectoryName(TestEnv.NewFile("xdg-open")), opened = Path.Combine(bin, "opened");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x '" + Path.Combine(bin, "xdg-open") + "'").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try { Gui.Click(window, "Ebiosv2C7BrowseTemplates_Click"); }
+            finally { Environment.SetEnvironmentVariable("PATH", path); }
+            for (int wait = 0; wait < 50 && !File.Exists(opened); wait++) Thread.Sleep(100);
+            Assert.True(Directory.Exists(File.ReadAllText(opened).Trim()));
+            Assert.EndsWith("Tools en-US/Templates", File.ReadAllText(opened).Trim());
+
             RiskAnalysis study = window.RAEbiosv2;
             foreach (bool ticked in new[] { true, false })
             {
