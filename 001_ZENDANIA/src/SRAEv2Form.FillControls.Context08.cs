@@ -459,6 +459,9 @@ namespace ZENDANIA
 				// lists and their counts.
 				SRAVersions.CompareRisks();
 				Ev2C8FillRisks(SRAVersions);
+				// Mono does not redraw a column header whose text changes, so the trend grids are
+				// redrawn for their version headers.
+				Ebiosv2C8LabelGBTrends.Invalidate(true);
 			}
 			else
 			{
