@@ -37,9 +37,9 @@ namespace ZENDANIA.Tests
             if (Main != null) Gui.Answering(() => Main.Close(), Gui.Press("No"), Gui.Press("No"));
         }
 
-        // A full study file with one version holding what the steps before the tested one give:
-        // 2 assets and entities, then scales and vulnerabilities (threats and risks), then
-        // objectives, then measures.
+        // A full study file with one version filled up to a step: assets and entities (2), the
+        // needs and opportunity scales and vulnerabilities with their threats and risks (4),
+        // objectives (5), measures (6).
         static string Study(string language, int steps)
         {
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(language);
