@@ -185,13 +185,11 @@ namespace ZENDANIA
 						lg_ResourceManager.GetString("ZENDANIA_MDIParentForm_WaringSRAOpenedTitle"),
 						MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
-			// Deactivating and reactivating the current child raises MdiChildActivate again, so
-			// the main window is resized to fit whichever child ends up active.
+			// The child-activation handler runs again, so the main window is resized to fit
+			// whichever child is active (Mono throws on ActivateMdiChild(null)).
 			if (ActiveMdiChild != null)
 			{
-				Form f = ActiveMdiChild;
-				ActivateMdiChild(null);
-				ActivateMdiChild(f);
+				MDIParentForm_MdiChildActivate(this, EventArgs.Empty);
 			}
 		}
 
@@ -398,9 +396,7 @@ namespace ZENDANIA
 
 				if (ActiveMdiChild != null)
 				{
-					Form f = ActiveMdiChild;
-					ActivateMdiChild(null);
-					ActivateMdiChild(f);
+					MDIParentForm_MdiChildActivate(this, EventArgs.Empty);
 				}
 			}
 			else
@@ -431,9 +427,7 @@ namespace ZENDANIA
 		{
 			if (ActiveMdiChild != null)
 			{
-				Form f = ActiveMdiChild;
-				ActivateMdiChild(null);
-				ActivateMdiChild(f);
+				MDIParentForm_MdiChildActivate(this, EventArgs.Empty);
 			}
 		}
 
