@@ -72,9 +72,10 @@ namespace ZENDANIA
         {
             if (ListBoxTemplates.SelectedItem == null) return;
             string templatefolder = LibE2.OpenXml.TemplateFiles.GetFolder();
-            // The shell opens the template with whatever application is associated with its
-            // extension.
-            Process.Start(templatefolder + @"\" +  ListBoxTemplates.SelectedItem.ToString());
+            // The desktop (xdg-open) opens the template with the application associated with its
+            // type. Mono's Process.Start of a document fails, and MONO_IOMAP does not map a path
+            // handed to another program, so the path goes with forward slashes.
+            Process.Start("xdg-open", "\"" + (templatefolder + @"\" +  ListBoxTemplates.SelectedItem.ToString()).Replace('\\', '/') + "\"");
         }
 
         private void MenuReload_Click(object sender, EventArgs e)
@@ -116,7 +117,7 @@ namespace ZENDANIA
 
         private void ButtonOpenFolder_Click(object sender, EventArgs e)
         {
-            Process.Start(LibE2.OpenXml.TemplateFiles.GetFolder());
+            Process.Start("xdg-open", "\"" + LibE2.OpenXml.TemplateFiles.GetFolder().Replace('\\', '/') + "\"");
         }
     }
 }
