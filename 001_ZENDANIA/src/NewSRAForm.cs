@@ -38,7 +38,7 @@ namespace ZENDANIA
 
 			// Right column
 			GroupBoxLanguage.Text = lg_ResourceManager.GetString("ZENDANIA_NewSRAForm_GroupBoxLanguage");
-			GroupBoxMethod.Text = lg_ResourceManager.GetString("ZENDANIA_NewSRAForm_GroupBoxMethod");
+			GroupBoxFile.Text = lg_ResourceManager.GetString("ZENDANIA_NewSRAForm_GroupBoxFile");
 			
 			// Buttons
 			ButtonOk.Text = lg_ResourceManager.GetString("ZENDANIA_NewSRAForm_ButtonOk");
