@@ -33,8 +33,8 @@ namespace LibE2
 
         /// <summary>
         /// Returns one more than the highest Id in the list. Ids {1, 4, 2} give 5, and an empty
-        /// list gives 1. The result is never 0, which ResetDefault uses to clear every default
-        /// flag.
+        /// list gives 1. The result is never 0, the Id of the built-in scale that ResetDefault
+        /// falls back to.
         /// </summary>
         static int GetNewId(List<cScaleNeeds> scales)
         {
@@ -102,8 +102,8 @@ namespace LibE2
         #region Public Functions
 
         /// <summary>
-        /// Marks only the scale with this id as default and clears the others. Passing 0 clears all
-        /// of them, because no assigned Id is 0.
+        /// Marks only the scale with this id as default and clears the others. Passing 0 gives the
+        /// default back to the built-in scale, the only one with Id 0.
         /// </summary>
         public void ResetDefault(List<cScaleNeeds> scales, int id)
         {
@@ -214,11 +214,11 @@ namespace LibE2
 
                 this.RemoveScaleNeeds(item.Id);
                 this.scalesneeds.Insert(pos, new cScaleNeeds(item));
-                // When the updated scale is not default, every default flag in the list is
-                // cleared, including another scale's.
+                // When the default scale loses its flag, the default goes back to the built-in
+                // scale; updating any other scale leaves the default where it is.
                 if (item.DefaultScale)
                     this.ResetDefault(this.scalesneeds, item.Id);
-                else
+                else if (olditem.DefaultScale)
                     this.ResetDefault(this.scalesneeds, 0);
             }
 
@@ -242,7 +242,7 @@ namespace LibE2
                 this.scalesopportunities.Insert(pos, new cScaleSimple(item));
                 if (item.DefaultScale)
                     this.ResetDefault(this.scalesopportunities, item.Id);
-                else
+                else if (olditem.DefaultScale)
                     this.ResetDefault(this.scalesopportunities, 0);
             }
 
@@ -266,7 +266,7 @@ namespace LibE2
                 this.scalesobjectives.Insert(pos, new cScaleSimple(item));
                 if (item.DefaultScale)
                     this.ResetDefault(this.scalesobjectives, item.Id);
-                else
+                else if (olditem.DefaultScale)
                     this.ResetDefault(this.scalesobjectives, 0);
             }
 
