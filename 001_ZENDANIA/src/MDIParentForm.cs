@@ -97,6 +97,7 @@ namespace ZENDANIA
 			MenuSettingsE2Templates.Text = lg_ResourceManager.GetString("ZENDANIA_MDIParentForm_MenuSettingsE2Templates");
 			MenuSettingsE3.Text = lg_ResourceManager.GetString("ZENDANIA_MDIParentForm_MenuSettingsE3");
 			MenuSRA.Text = lg_ResourceManager.GetString("ZENDANIA_MDIParentForm_MenuSRA");
+			fenêtresEnCascadeToolStripMenuItem.Text = lg_ResourceManager.GetString("ZENDANIA_MDIParentForm_MenuSRACascade");
 			MenuAbout.Text = lg_ResourceManager.GetString("ZENDANIA_MDIParentForm_MenuAbout");
 		}
 
