@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
@@ -69,6 +70,19 @@ namespace ZENDANIA
             Application.SetCompatibleTextRenderingDefault(false);
             // An empty path means the form starts without opening a study.
             Application.Run(new MDIParentForm(sEsraPath));
+        }
+
+        /// <summary>
+        /// Opens a file or folder with the desktop's application for it. Under Mono, Process.Start
+        /// of a document or folder fails, so xdg-open is asked, and with forward slashes, because
+        /// MONO_IOMAP does not map a path handed to another program.
+        /// </summary>
+        internal static void OpenWithDesktop(string path)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
+            else
+                Process.Start(path);
         }
 
         private static void ExistenceFilesChecking()

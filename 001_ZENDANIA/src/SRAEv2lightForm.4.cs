@@ -168,10 +168,8 @@ namespace ZENDANIA
 
     void Ebiosv2C7BrowseTemplates_Click(object sender, EventArgs e)
     {
-      // The template folder opens in the desktop's file browser (xdg-open). Mono's Process.Start
-      // of a folder fails, and MONO_IOMAP does not map a path handed to another program, so the
-      // path goes with forward slashes.
-      Process.Start("xdg-open", "\"" + TemplateFiles.GetFolder().Replace('\\', '/') + "\"");
+      // The template folder opens in the desktop's file browser.
+      Program.OpenWithDesktop(TemplateFiles.GetFolder());
     }
     
     void Ebiosv2C7ExcelExport_Click(object sender, EventArgs e)
@@ -276,9 +274,8 @@ namespace ZENDANIA
                                  System.Windows.Forms.MessageBoxIcon.Question);
               if (dlResult == DialogResult.Yes)
               {
-                // The file is opened with its associated application through the desktop
-                // (xdg-open), as Mono's Process.Start of a document fails.
-                Process.Start("xdg-open", "\"" + saveFileDialog.FileName + "\"");
+                // The file is opened with its associated application through the desktop.
+                Program.OpenWithDesktop(saveFileDialog.FileName);
               }
             }
           }

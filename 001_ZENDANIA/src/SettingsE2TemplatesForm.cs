@@ -72,9 +72,9 @@ namespace ZENDANIA
         {
             if (ListBoxTemplates.SelectedItem == null) return;
             string templatefolder = LibE2.OpenXml.TemplateFiles.GetFolder();
-            // The shell opens the template with whatever application is associated with its
-            // extension.
-            Process.Start(templatefolder + @"\" +  ListBoxTemplates.SelectedItem.ToString());
+            // The desktop opens the template with whatever application is associated with its
+            // type.
+            Program.OpenWithDesktop(templatefolder + @"\" +  ListBoxTemplates.SelectedItem.ToString());
         }
 
         private void MenuReload_Click(object sender, EventArgs e)
@@ -116,7 +116,7 @@ namespace ZENDANIA
 
         private void ButtonOpenFolder_Click(object sender, EventArgs e)
         {
-            Process.Start(LibE2.OpenXml.TemplateFiles.GetFolder());
+            Program.OpenWithDesktop(LibE2.OpenXml.TemplateFiles.GetFolder());
         }
     }
 }
