@@ -206,10 +206,8 @@ namespace ZENDANIA
             // shows only one of them at a time.
             LevelsGB.Location = Criteria.Location;
             // Same size that ChangeForm uses for the needs type, which is the type selected first.
-            // The sizes are in the designer's font units (6 x 13); where the font is larger, as
-            // under Mono, the controls have been scaled to it and the form follows.
-            this.Height = 663 * (int)CurrentAutoScaleDimensions.Height / 13;
-            this.Width = 599 * (int)CurrentAutoScaleDimensions.Width / 6;
+            this.Height = 663;
+            this.Width = 599;
         }
 
         private void ClearForm()
@@ -372,14 +370,14 @@ namespace ZENDANIA
             switch (NumType)
             {
                 case 0:
-                    this.Height = 663 * (int)CurrentAutoScaleDimensions.Height / 13;
-                    this.Width = 599 * (int)CurrentAutoScaleDimensions.Width / 6;
+                    this.Height = 663;
+                    this.Width = 599;
                     Criteria.Visible = true;
                     LevelsGB.Visible = false;
                     break;
                 default:
-                    this.Height = 459 * (int)CurrentAutoScaleDimensions.Height / 13;
-                    this.Width = 599 * (int)CurrentAutoScaleDimensions.Width / 6;
+                    this.Height = 459;
+                    this.Width = 599;
                     Criteria.Visible = false;
                     LevelsGB.Visible = true;
                     break;
