@@ -343,6 +343,9 @@ namespace ZENDANIA.Tests
             Assert.Equal("Mine.xlsx", Path.GetFileName(paths[1]));
             Assert.True(File.Exists(paths[1]), paths[1]);
             Close(main);
+            // The other tests find the default template alone in the shared settings folder.
+            File.Delete(paths[1]);
+            XmlConfigFile.SetDefaultTemplateE2Excel(string.Empty);
         }
 
         [Fact]
