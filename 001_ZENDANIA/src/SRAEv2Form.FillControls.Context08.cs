@@ -18,10 +18,9 @@ namespace ZENDANIA
 			// Fills the count grid with one row per object type. Row indexes 0 to 8 are fixed and
 			// must match the order of the rows in the designer.
 			int[] result;
-			// Only the ninth character of the list item text is read as the version. The item text
-			// must therefore be at least nine characters long, or Substring throws.
-			string version1 = Ebiosv2C8Versions.SelectedItems[0].ToString().Substring(8,1);
-			string version2 = Ebiosv2C8Versions.SelectedItems[1].ToString().Substring(8,1);
+			// The version is the second word of the list item text, "Version {id} ({date})".
+			string version1 = Ebiosv2C8Versions.SelectedItems[0].ToString().Split(' ')[1];
+			string version2 = Ebiosv2C8Versions.SelectedItems[1].ToString().Split(' ')[1];
 
 			// Affichage des entêtes des colonnes du tableau
 			Ebiosv2C8TrendsComp.Columns["V1"].HeaderText = string.Format("Ver. {0}",version1);
@@ -97,8 +96,8 @@ namespace ZENDANIA
 			// Fills the needs grid from a two-column array. Column 0 is the first version and
 			// column 1 the second.
 			int[,] result;
-			string version1 = Ebiosv2C8Versions.SelectedItems[0].ToString().Substring(8,1);
-			string version2 = Ebiosv2C8Versions.SelectedItems[1].ToString().Substring(8,1);
+			string version1 = Ebiosv2C8Versions.SelectedItems[0].ToString().Split(' ')[1];
+			string version2 = Ebiosv2C8Versions.SelectedItems[1].ToString().Split(' ')[1];
 
 			result = SRAVersions.CompareValuesNeeds();
 
@@ -142,8 +141,8 @@ namespace ZENDANIA
 		{
 			// This is the same layout as the needs grid, filled from CompareValuesOpportunities.
 			int[,] result;
-			string version1 = Ebiosv2C8Versions.SelectedItems[0].ToString().Substring(8,1);
-			string version2 = Ebiosv2C8Versions.SelectedItems[1].ToString().Substring(8,1);
+			string version1 = Ebiosv2C8Versions.SelectedItems[0].ToString().Split(' ')[1];
+			string version2 = Ebiosv2C8Versions.SelectedItems[1].ToString().Split(' ')[1];
 
 			result = SRAVersions.CompareValuesOpportunities();
 
@@ -311,8 +310,8 @@ namespace ZENDANIA
 		// Affichage des détails des risques
 		private void Ev2C8FillRisksDescription()
 		{
-			string versionold = Ebiosv2C8Versions.SelectedItems[0].ToString().Substring(8,1);
-			string versionnew = Ebiosv2C8Versions.SelectedItems[1].ToString().Substring(8,1);
+			string versionold = Ebiosv2C8Versions.SelectedItems[0].ToString().Split(' ')[1];
+			string versionnew = Ebiosv2C8Versions.SelectedItems[1].ToString().Split(' ')[1];
 
 			Ebiosv2C8LabelRiskOldName.Text = string.Format(lg_ResourceManager.GetString("ZENDANIA_SRAEv2Form_Ebiosv2C8LabelRiskName"),versionold);
 			Ebiosv2C8LabelRiskNewName.Text = string.Format(lg_ResourceManager.GetString("ZENDANIA_SRAEv2Form_Ebiosv2C8LabelRiskName"),versionnew);
@@ -445,12 +444,12 @@ namespace ZENDANIA
 			{
 				// Both versions are read from the file, so the version on screen is saved first.
 				SaveEbiosv2();
-				// The two version numbers are parsed from the same ninth character that the fill
-				// methods later use for the headers.
+				// The two version numbers are parsed from the same word that the fill methods later
+				// use for the headers.
 				SRAVersions = new RiskAnalysisCompare(	SRAFile,
 														SRALanguage,
-														int.Parse(Ebiosv2C8Versions.SelectedItems[0].ToString().Substring(8,1)),
-														int.Parse(Ebiosv2C8Versions.SelectedItems[1].ToString().Substring(8,1)));
+														int.Parse(Ebiosv2C8Versions.SelectedItems[0].ToString().Split(' ')[1]),
+														int.Parse(Ebiosv2C8Versions.SelectedItems[1].ToString().Split(' ')[1]));
 
 				Ev2C8FillTrendsComp(SRAVersions);
 				Ev2C8FillTrendsNeeds(SRAVersions);

@@ -1210,18 +1210,13 @@ namespace LibE2
         }
 
         /// <summary>
-        /// Same sync as ManageThreats, except that the code suffix is the vulnerability's position
-        /// and new threat names also carry the vulnerability id. For example, the name becomes
-        /// "New threat 5 (ref: AM-V)".
+        /// Same sync as ManageThreats, except that new threat names also carry the vulnerability
+        /// id. For example, the name becomes "New threat 5 (ref: AM-V)".
         /// </summary>
         public void ManageThreatsLight()
         {
-            int i = 0;
-
             foreach (DAO.cVulnerability vul in this.threatvulnerabilities)
             {
-                i++;
-
                 DAO.cThreat t = this.threats.Find(delegate(DAO.cThreat searchitem) { return searchitem.Id == vul.Id; });
 
                 if (t == null)
@@ -1237,7 +1232,7 @@ namespace LibE2
                         else
                             t.Name = string.Format("{0} {1} (ref: XX-XX)", "New threat", vul.Id);
 
-                        t.Code = string.Format("{1}{0:00}", i, "Thr");
+                        t.Code = string.Format("{1}{0:00}", vul.Id, "Thr");
                         t.Description = string.Format("{2} :{0}<<{1}>>", System.Environment.NewLine, vul.Description, "Description of the corresponding vulnerability");
                     }
                     else
@@ -1247,7 +1242,7 @@ namespace LibE2
                         else
                             t.Name = string.Format("{0} {1} (ref: XX-XX)", "Nouvelle menace", vul.Id);
 
-                        t.Code = string.Format("{1}{0:00}", i, "Men");
+                        t.Code = string.Format("{1}{0:00}", vul.Id, "Men");
                         t.Description = string.Format("{2} :{0}<<{1}>>", System.Environment.NewLine, vul.Description, "Description de la vulnérabilité correspondante");
                     }
 
@@ -1280,13 +1275,9 @@ namespace LibE2
         {
             // Mirrors ManageThreats one level down. A risk's Id equals its threat's Id, one risk
             // is created per threat, and risks whose id has no threat are dropped. The code suffix
-            // is the threat's position, for example "R07".
-            int i = 0;
-
+            // is the threat's id, for example "R07", so no two risks get the same code.
             foreach (DAO.cThreat threat in this.threats)
             {
-                i++;
-
                 DAO.cRisk r = this.risks.Find(delegate(DAO.cRisk searchitem) { return searchitem.Id == threat.Id; });
 
                 if (r == null)
@@ -1298,7 +1289,7 @@ namespace LibE2
                     else
                         r.Name = string.Format("{0} (ref: {1})", "Nouveau risque", threat.Code);
 
-                    r.Code = string.Format("R{0:00}", i);
+                    r.Code = string.Format("R{0:00}", threat.Id);
                     r.Description = threat.Description;
                     r.RelatedThreatId = threat.Id;
 

@@ -424,7 +424,7 @@ namespace ZENDANIA.Tests
             Assert.Equal(new object[] { "2", "2" }, new[] { Cell(window, "Ebiosv2C8TrendsComp", 6, 1), Cell(window, "Ebiosv2C8TrendsComp", 6, 2) });
             Assert.Equal(new object[] { "0", "1" }, new[] { Cell(window, "Ebiosv2C8TrendsOpp", 0, 1), Cell(window, "Ebiosv2C8TrendsOpp", 0, 2) });
             Assert.Equal(new object[] { "1", "0", "0", "1", "1" }, trends.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
-            Assert.Equal(new[] { "[R02] New risk (ref: Thr03)" }, Items(window, "Ebiosv2C8RisksList"));
+            Assert.Equal(new[] { "[R03] New risk (ref: Thr03)" }, Items(window, "Ebiosv2C8RisksList"));
             trends.ClearSelection();
             trends.CurrentCell = trends.Rows[3].Cells[0];
             Assert.Equal(new[] { "[R02->R02] New risk (ref: Thr02)" }, Items(window, "Ebiosv2C8RisksList"));
