@@ -2015,7 +2015,7 @@ namespace ZENDANIA
 			this.Ebiosv2C8LabelGBTrends.Controls.Add(this.Ebiosv2C8TrendsOpp);
 			this.Ebiosv2C8LabelGBTrends.Location = new Point(224, 12);
 			this.Ebiosv2C8LabelGBTrends.Name = "Ebiosv2C8LabelGBTrends";
-			this.Ebiosv2C8LabelGBTrends.Size = new Size(424, 200);
+			this.Ebiosv2C8LabelGBTrends.Size = new Size(544, 200);
 			this.Ebiosv2C8LabelGBTrends.TabIndex = 1;
 			this.Ebiosv2C8LabelGBTrends.TabStop = false;
 			// 
@@ -2033,7 +2033,7 @@ namespace ZENDANIA
 			this.Ebiosv2C8TrendsComp.Name = "Ebiosv2C8TrendsComp";
 			this.Ebiosv2C8TrendsComp.ReadOnly = true;
 			this.Ebiosv2C8TrendsComp.RowHeadersVisible = false;
-			this.Ebiosv2C8TrendsComp.Size = new Size(134, 172);
+			this.Ebiosv2C8TrendsComp.Size = new Size(174, 172);
 			this.Ebiosv2C8TrendsComp.TabIndex = 0;
 			// 
 			// Items
@@ -2067,11 +2067,11 @@ namespace ZENDANIA
 			this.Ebiosv2C8TrendsNeeds.AllowUserToDeleteRows = false;
 			this.Ebiosv2C8TrendsNeeds.AllowUserToResizeRows = false;
 			this.Ebiosv2C8TrendsNeeds.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.Ebiosv2C8TrendsNeeds.Location = new Point(148, 19);
+			this.Ebiosv2C8TrendsNeeds.Location = new Point(188, 19);
 			this.Ebiosv2C8TrendsNeeds.Name = "Ebiosv2C8TrendsNeeds";
 			this.Ebiosv2C8TrendsNeeds.ReadOnly = true;
 			this.Ebiosv2C8TrendsNeeds.RowHeadersVisible = false;
-			this.Ebiosv2C8TrendsNeeds.Size = new Size(134, 172);
+			this.Ebiosv2C8TrendsNeeds.Size = new Size(174, 172);
 			this.Ebiosv2C8TrendsNeeds.TabIndex = 1;
 			// 
 			// Needs
@@ -2105,11 +2105,11 @@ namespace ZENDANIA
 			this.Ebiosv2C8TrendsOpp.AllowUserToDeleteRows = false;
 			this.Ebiosv2C8TrendsOpp.AllowUserToResizeRows = false;
 			this.Ebiosv2C8TrendsOpp.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-			this.Ebiosv2C8TrendsOpp.Location = new Point(286, 19);
+			this.Ebiosv2C8TrendsOpp.Location = new Point(366, 19);
 			this.Ebiosv2C8TrendsOpp.Name = "Ebiosv2C8TrendsOpp";
 			this.Ebiosv2C8TrendsOpp.ReadOnly = true;
 			this.Ebiosv2C8TrendsOpp.RowHeadersVisible = false;
-			this.Ebiosv2C8TrendsOpp.Size = new Size(128, 172);
+			this.Ebiosv2C8TrendsOpp.Size = new Size(168, 172);
 			this.Ebiosv2C8TrendsOpp.TabIndex = 2;
 			// 
 			// Opp
