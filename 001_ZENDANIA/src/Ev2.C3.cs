@@ -846,78 +846,77 @@ namespace ZENDANIA
         }
 
         /// <summary>
-        /// Fills the opportunity scale list. The study's current scale comes first, then the
-        /// library scales sorted by name, with the default one marked by the localized default
-        /// label.
+        /// Fills a scale list of steps 4 and 5 (opportunity, objectives). The study's current
+        /// scale comes first, then the library scales sorted by name, with the default one marked
+        /// by the localized default label.
         /// </summary>
-        private void Ev2c4FillComboScales( )
+        private void Ev2FillComboScales( ComboBox scalelist, cScaleSimple currentscale, List<cScaleSimple> libraryscales )
         {
 
             string defaultScale = string.Empty;
 
-            Ebiosv2C4Scales.Items.Clear( );
+            scalelist.Items.Clear( );
 
-            foreach ( cScaleSimple thisScale in this.ScalesEbiosv2.ScalesOpportunities )
+            foreach ( cScaleSimple thisScale in libraryscales )
             {
                 if ( thisScale.DefaultScale == true )
                 {
                     // The default scale's display text is kept so that it can be selected below
                     // when the study has no current scale.
                     defaultScale = string.Format( "{0} [{1}]", thisScale.Name , lg_ResourceManager.GetString( "Global_Default" ) );
-                    Ebiosv2C4Scales.Items.Add( defaultScale );
+                    scalelist.Items.Add( defaultScale );
                 }
                 else
                 {
-                    Ebiosv2C4Scales.Items.Add( thisScale.Name );
+                    scalelist.Items.Add( thisScale.Name );
                 }
 
             }
 
             // Sorting is switched on once to order the library names, then switched off. This lets
             // the current-scale entry be inserted at the top and stay there.
-            Ebiosv2C4Scales.Sorted = true;
-            Ebiosv2C4Scales.Sorted = false;
+            scalelist.Sorted = true;
+            scalelist.Sorted = false;
 
-            // The current-scale entry is listed only when the study already has an opportunity
-            // scale.
-            if ( this.RAEbiosv2.ScaleOpportunities != null )
+            // The current-scale entry is listed only when the study already has such a scale.
+            if ( currentscale != null )
             {
-                Ebiosv2C4Scales.Items.Insert( 0, lg_ResourceManager.GetString( "Global_CurrentScale" ) );
+                scalelist.Items.Insert( 0, lg_ResourceManager.GetString( "Global_CurrentScale" ) );
             }
 
-            if ( this.RAEbiosv2.ScaleOpportunities != null )
+            if ( currentscale != null )
             {
                 // An existing study scale is preferred over the library default.
-                Ebiosv2C4Scales.SelectedIndex = 0;
+                scalelist.SelectedIndex = 0;
             }
             else
             {
-                Ebiosv2C4Scales.SelectedItem = defaultScale;
+                scalelist.SelectedItem = defaultScale;
             }
 
         }
 
         /// <summary>
-        /// Copies an opportunity scale into the level grid, with the same row and cell layout as
-        /// the need scales: row n holds level n, cell 0 the enabled flag and cell 2 the
-        /// description. The grid must hold five rows and the scale must not be null.
+        /// Copies an opportunity or objective scale into its level grid, with the same row and
+        /// cell layout as the need scales: row n holds level n, cell 0 the enabled flag and cell 2
+        /// the description. The grid must hold five rows and the scale must not be null.
         /// </summary>
-        private void Ev2c4FillScale( cScaleSimple scale )
+        private void Ev2FillScale( DataGridView scalegrid, cScaleSimple scale )
         {
 
-            DataGridViewRow dgvrow = Ebiosv2C4ScaleLevelsDGV.Rows[0];
+            DataGridViewRow dgvrow = scalegrid.Rows[0];
             dgvrow.Cells[0].Value = scale.Levels.Level0.Enabled;
             dgvrow.Cells[2].Value = scale.Levels.Level0.Description;
-            dgvrow = Ebiosv2C4ScaleLevelsDGV.Rows[1];
+            dgvrow = scalegrid.Rows[1];
             dgvrow.Cells[0].Value = scale.Levels.Level1.Enabled;
             dgvrow.Cells[2].Value = scale.Levels.Level1.Description;
-            dgvrow = Ebiosv2C4ScaleLevelsDGV.Rows[2];
+            dgvrow = scalegrid.Rows[2];
             dgvrow.Cells[0].Value = scale.Levels.Level2.Enabled;
             dgvrow.Cells[2].Value = scale.Levels.Level2.Description;
-            dgvrow = Ebiosv2C4ScaleLevelsDGV.Rows[3];
+            dgvrow = scalegrid.Rows[3];
             dgvrow.Cells[0].Value = scale.Levels.Level3.Enabled;
             dgvrow.Cells[2].Value = scale.Levels.Level3.Description;
-            dgvrow = Ebiosv2C4ScaleLevelsDGV.Rows[4];
+            dgvrow = scalegrid.Rows[4];
             dgvrow.Cells[0].Value = scale.Levels.Level4.Enabled;
             dgvrow.Cells[2].Value = scale.Levels.Level4.Description;
 
@@ -930,7 +929,7 @@ namespace ZENDANIA
         private void Ebiosv2C4Scales_SelectedIndexChanged( object sender, EventArgs e )
         {
 
-            Ev2c4FillScale( Ev2GetSelectedScale( Ebiosv2C4Scales, RAEbiosv2.ScaleOpportunities, ScalesEbiosv2.ScalesOpportunities ) );
+            Ev2FillScale( Ebiosv2C4ScaleLevelsDGV, Ev2GetSelectedScale( Ebiosv2C4Scales, RAEbiosv2.ScaleOpportunities, ScalesEbiosv2.ScalesOpportunities ) );
 
         }
 
@@ -1036,7 +1035,7 @@ namespace ZENDANIA
         private void Ev2C4ObjectsFill( )
         {
 
-            Ev2c4FillComboScales( );
+            Ev2FillComboScales( Ebiosv2C4Scales, RAEbiosv2.ScaleOpportunities, ScalesEbiosv2.ScalesOpportunities );
 
             Ev2C4FillAttackMethods( );
 
@@ -1213,64 +1212,10 @@ namespace ZENDANIA
 
         }
 
-        /// <summary>
-        /// Fills the objective scale list as Ev2c4FillComboScales fills the opportunity one.
-        /// </summary>
-        private void Ev2c5FillComboScales( )
-        {
-
-            string defaultScale = string.Empty;
-
-            Ebiosv2C5Scales.Items.Clear( );
-
-            foreach ( cScaleSimple thisScale in this.ScalesEbiosv2.ScalesObjectives )
-            {
-                if ( thisScale.DefaultScale == true )
-                {
-                    defaultScale = string.Format( "{0} [{1}]", thisScale.Name, lg_ResourceManager.GetString( "Global_Default" ) );
-                    Ebiosv2C5Scales.Items.Add( defaultScale );
-                }
-                else
-                {
-                    Ebiosv2C5Scales.Items.Add( thisScale.Name );
-                }
-            }
-
-            Ebiosv2C5Scales.Sorted = true;
-            Ebiosv2C5Scales.Sorted = false;
-
-            if ( this.RAEbiosv2.ScaleObjectives != null )
-            {
-                Ebiosv2C5Scales.Items.Insert( 0, lg_ResourceManager.GetString( "Global_CurrentScale" ) );
-                Ebiosv2C5Scales.SelectedIndex = 0;
-            }
-            else
-            {
-                Ebiosv2C5Scales.SelectedItem = defaultScale;
-            }
-
-        }
-
-        /// <summary>
-        /// Copies an objective scale into its level grid, row n holding level n.
-        /// </summary>
-        private void Ev2c5FillScale( cScaleSimple scale )
-        {
-
-            sLevel[] levels = { scale.Levels.Level0, scale.Levels.Level1, scale.Levels.Level2, scale.Levels.Level3, scale.Levels.Level4 };
-
-            for ( int i = 0; i < 5; i++ )
-            {
-                Ebiosv2C5ScaleLevelsDGV.Rows[i].Cells[0].Value = levels[i].Enabled;
-                Ebiosv2C5ScaleLevelsDGV.Rows[i].Cells[2].Value = levels[i].Description;
-            }
-
-        }
-
         private void Ebiosv2C5Scales_SelectedIndexChanged( object sender, EventArgs e )
         {
 
-            Ev2c5FillScale( Ev2GetSelectedScale( Ebiosv2C5Scales, RAEbiosv2.ScaleObjectives, ScalesEbiosv2.ScalesObjectives ) );
+            Ev2FillScale( Ebiosv2C5ScaleLevelsDGV, Ev2GetSelectedScale( Ebiosv2C5Scales, RAEbiosv2.ScaleObjectives, ScalesEbiosv2.ScalesObjectives ) );
 
         }
 
@@ -1284,7 +1229,7 @@ namespace ZENDANIA
 
             Ev2c5FillDataGrid( );
 
-            Ev2c5FillComboScales( );
+            Ev2FillComboScales( Ebiosv2C5Scales, RAEbiosv2.ScaleObjectives, ScalesEbiosv2.ScalesObjectives );
 
         }
 
