@@ -339,7 +339,7 @@ namespace ZENDANIA.Tests
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             try { Gui.Click(window, "Ebiosv2C7BrowseTemplates_Click"); }
             finally { Environment.SetEnvironmentVariable("PATH", path); }
-            for (int wait = 0; wait < 50 && !File.Exists(opened); wait++) Thread.Sleep(100);
+            for (int wait = 0; wait < 50 && (!File.Exists(opened) || new FileInfo(opened).Length == 0); wait++) Thread.Sleep(100);
             Assert.True(Directory.Exists(File.ReadAllText(opened).Trim()));
             Assert.EndsWith("Tools en-US/Templates", File.ReadAllText(opened).Trim());
 

@@ -35,10 +35,12 @@ namespace ZENDANIA.Tests
         /// <summary>Runs Program.Main; <paramref name="check"/> gets the main window once it shows, then it is closed.</summary>
         static void RunMain(string[] arguments, Action<MDIParentForm> check)
         {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                MDIParentForm main = Application.OpenForms.OfType<MDIParentForm>().FirstOrDefault(f => f.Visible);
+                // Only the window this run opens: one left by a failed test would never end the run.
+                MDIParentForm main = Application.OpenForms.OfType<MDIParentForm>().FirstOrDefault(f => f.Visible && !before.Contains(f));
                 if (main == null) return;
                 timer.Stop();
                 try { check(main); }
@@ -338,7 +340,8 @@ namespace ZENDANIA.Tests
             Gui.Click(templates, "ButtonOpenFolder_Click");
             Gui.Click(templates, "ListBoxTemplates_DoubleClick");
             for (int wait = 0; wait < 50 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < 2); wait++) Thread.Sleep(100);
-            string[] paths = File.ReadAllLines(opened);
+            // The two openers run side by side; the folder's path, a prefix of the file's, sorts first.
+            string[] paths = File.ReadAllLines(opened).OrderBy(path => path, StringComparer.Ordinal).ToArray();
             Assert.True(Directory.Exists(paths[0]), paths[0]);
             Assert.Equal("Mine.xlsx", Path.GetFileName(paths[1]));
             Assert.True(File.Exists(paths[1]), paths[1]);
