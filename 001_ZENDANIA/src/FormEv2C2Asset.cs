@@ -360,6 +360,13 @@ namespace ZENDANIA
 				return;
 			}
 
+			// UpdateAsset replaces the stored asset, so it is handed that asset's criteria (needs and impacts).
+			cAsset stored = MyParent.RAEbiosv2.Assets.Find(searchasset => searchasset.Id == asset.Id) ?? asset;
+			asset.CriterionD = stored.CriterionD;
+			asset.CriterionI = stored.CriterionI;
+			asset.CriterionC = stored.CriterionC;
+			asset.CriterionT = stored.CriterionT;
+
 			if (MyParent.RAEbiosv2.UpdateAsset(asset))
 			{
 				FillListBox(MyParent.RAEbiosv2.Assets);

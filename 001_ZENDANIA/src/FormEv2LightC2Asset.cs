@@ -491,6 +491,13 @@ namespace ZENDANIA
                 return;
             }
 
+            // UpdateAsset replaces the stored asset, so it is handed that asset's criteria (needs and impacts).
+            var storedasset = MyParent.RAEbiosv2.Assets.Find(searchasset => searchasset.Id == modifiedasset.Id) ?? modifiedasset;
+            modifiedasset.CriterionD = storedasset.CriterionD;
+            modifiedasset.CriterionI = storedasset.CriterionI;
+            modifiedasset.CriterionC = storedasset.CriterionC;
+            modifiedasset.CriterionT = storedasset.CriterionT;
+
             if (MyParent.RAEbiosv2.UpdateAsset(modifiedasset))
             {
                 FillListBox(MyParent.RAEbiosv2.Assets);

@@ -208,7 +208,16 @@ namespace ZENDANIA.Tests
                 Gui.Get<ComboBox>(f, "ComboBoxNeedT").SelectedIndex = 1;
                 Gui.Click(f, "ButtonOK_Click");
             });
+            // Modify in the C2 asset dialog keeps the asset's needs and impacts.
+            Dialog(window, "Ebiosv2C2AssetButton_Click", f =>
+            {
+                Gui.Get<ListBox>(f, "ListBoxAssets").SelectedIndex = 1;
+                Gui.Get<TextBox>(f, "TextBoxDescription").Text = "All customers";
+                Gui.Click(f, "ButtonModify_Click");
+            });
+            Step(Step(window, 2), 3);
 
+            Assert.Equal("All customers", window.RAEbiosv2.Assets[1].Description);
             Assert.Equal(new[] { "[Imp01] Loss of revenue", "[Imp02] Loss of image" }, Items(window, "Ebiosv2C3Impacts"));
             Assert.True(window.RAEbiosv2.ScaleSecurityNeeds.CriterionT.Enabled);
             Assert.Equal(new object[] { "[F01] Payroll", "2", "0", "0", "0" }, Gui.Get<DataGridView>(window, "Ebiosv2C3Needs").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));

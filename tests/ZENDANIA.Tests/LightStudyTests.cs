@@ -164,6 +164,15 @@ namespace ZENDANIA.Tests
                 Get<TextBox>(dialog, "TextBoxD").Text = "Orders stop";
                 Gui.Click(dialog, "ButtonOK_Click");
             });
+            // Modify in the asset dialog keeps the asset's needs.
+            Gui.Answering(() => Gui.Click(window, "Ebiosv2C2AssetButton_Click"), dialog =>
+            {
+                Get<ListBox>(dialog, "ListBoxAssets").SelectedIndex = 1;
+                Get<TextBox>(dialog, "TextBoxDescription").Text = "All customers";
+                Gui.Click(dialog, "ButtonModify_Click");
+                dialog.Close();
+            });
+            Assert.Equal("All customers", window.RAEbiosv2.Assets[1].Description);
             Assert.Equal(4, window.RAEbiosv2.Assets[1].CriterionD.SecurityNeed);
             Assert.Equal("Orders stop", window.RAEbiosv2.Assets[1].CriterionD.Description);
             Assert.Equal(new object[] { "[I01] Customers", "4" }, new[] { needs.Rows[1].Cells[0].Value, needs.Rows[1].Cells[1].Value });
