@@ -753,8 +753,8 @@ namespace ZENDANIA
 			// Ebiosv2C3ScaleTabCriterionD
 			// 
 			this.Ebiosv2C3ScaleTabCriterionD.Controls.Add(this.Ebiosv2C3ScaleCriterionDEnable);
-			this.Ebiosv2C3ScaleTabCriterionD.Controls.Add(this.Ebiosv2C3ScaleCriterionDDisable);
 			this.Ebiosv2C3ScaleTabCriterionD.Controls.Add(this.Ebiosv2C3ScalePanelD);
+			this.Ebiosv2C3ScaleTabCriterionD.Controls.Add(this.Ebiosv2C3ScaleCriterionDDisable);
 			this.Ebiosv2C3ScaleTabCriterionD.Location = new Point(4, 22);
 			this.Ebiosv2C3ScaleTabCriterionD.Name = "Ebiosv2C3ScaleTabCriterionD";
 			this.Ebiosv2C3ScaleTabCriterionD.Padding = new Padding(3);
@@ -878,8 +878,8 @@ namespace ZENDANIA
 			// Ebiosv2C3ScaleTabCriterionI
 			// 
 			this.Ebiosv2C3ScaleTabCriterionI.Controls.Add(this.Ebiosv2C3ScaleCriterionIEnable);
-			this.Ebiosv2C3ScaleTabCriterionI.Controls.Add(this.Ebiosv2C3ScaleCriterionIDisable);
 			this.Ebiosv2C3ScaleTabCriterionI.Controls.Add(this.Ebiosv2C3ScalePanelI);
+			this.Ebiosv2C3ScaleTabCriterionI.Controls.Add(this.Ebiosv2C3ScaleCriterionIDisable);
 			this.Ebiosv2C3ScaleTabCriterionI.Location = new Point(4, 22);
 			this.Ebiosv2C3ScaleTabCriterionI.Name = "Ebiosv2C3ScaleTabCriterionI";
 			this.Ebiosv2C3ScaleTabCriterionI.Padding = new Padding(3);
@@ -1003,8 +1003,8 @@ namespace ZENDANIA
 			// Ebiosv2C3ScaleTabCriterionC
 			// 
 			this.Ebiosv2C3ScaleTabCriterionC.Controls.Add(this.Ebiosv2C3ScaleCriterionCEnable);
-			this.Ebiosv2C3ScaleTabCriterionC.Controls.Add(this.Ebiosv2C3ScaleCriterionCDisable);
 			this.Ebiosv2C3ScaleTabCriterionC.Controls.Add(this.Ebiosv2C3ScalePanelC);
+			this.Ebiosv2C3ScaleTabCriterionC.Controls.Add(this.Ebiosv2C3ScaleCriterionCDisable);
 			this.Ebiosv2C3ScaleTabCriterionC.Location = new Point(4, 22);
 			this.Ebiosv2C3ScaleTabCriterionC.Name = "Ebiosv2C3ScaleTabCriterionC";
 			this.Ebiosv2C3ScaleTabCriterionC.Padding = new Padding(3);
@@ -1128,8 +1128,8 @@ namespace ZENDANIA
 			// Ebiosv2C3ScaleTabCriterionT
 			// 
 			this.Ebiosv2C3ScaleTabCriterionT.Controls.Add(this.Ebiosv2C3ScaleCriterionTEnable);
-			this.Ebiosv2C3ScaleTabCriterionT.Controls.Add(this.Ebiosv2C3ScaleCriterionTDisable);
 			this.Ebiosv2C3ScaleTabCriterionT.Controls.Add(this.Ebiosv2C3ScalePanelT);
+			this.Ebiosv2C3ScaleTabCriterionT.Controls.Add(this.Ebiosv2C3ScaleCriterionTDisable);
 			this.Ebiosv2C3ScaleTabCriterionT.Location = new Point(4, 22);
 			this.Ebiosv2C3ScaleTabCriterionT.Name = "Ebiosv2C3ScaleTabCriterionT";
 			this.Ebiosv2C3ScaleTabCriterionT.Padding = new Padding(3);

@@ -220,6 +220,12 @@ namespace ZENDANIA.Tests
             Assert.Equal("All customers", window.RAEbiosv2.Assets[1].Description);
             Assert.Equal(new[] { "[Imp01] Loss of revenue", "[Imp02] Loss of image" }, Items(window, "Ebiosv2C3Impacts"));
             Assert.True(window.RAEbiosv2.ScaleSecurityNeeds.CriterionT.Enabled);
+            // Each criterion's levels panel, when shown, lies over its "not enabled" label.
+            foreach (char c in "DICT")
+            {
+                Panel panel = Gui.Get<Panel>(window, "Ebiosv2C3ScalePanel" + c);
+                Assert.True(panel.Parent.Controls.GetChildIndex(panel) < panel.Parent.Controls.GetChildIndex(Gui.Get<Label>(window, "Ebiosv2C3ScaleCriterion" + c + "Disable")));
+            }
             Assert.Equal(new object[] { "[F01] Payroll", "2", "0", "0", "0" }, Gui.Get<DataGridView>(window, "Ebiosv2C3Needs").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal(new object[] { "[I01] Customer file", "0", "0", "4", "1" }, Gui.Get<DataGridView>(window, "Ebiosv2C3Needs").Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal(new[] { 2 }, window.RAEbiosv2.Assets[0].CriterionD.RelatedImpactIds);
