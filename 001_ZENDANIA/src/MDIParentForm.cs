@@ -297,7 +297,9 @@ namespace ZENDANIA
 					childForm.Activate();
 					MenuFileClose_Click(sender, e);
 				}
-			Application.Exit();
+			// A study whose close prompt was cancelled stays open, and so does the program.
+			if (MdiChildren.Length == 0)
+				Application.Exit();
 		}
 
 		private void MenuSettingsUser_Click(object sender, EventArgs e)

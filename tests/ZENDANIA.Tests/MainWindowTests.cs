@@ -179,6 +179,8 @@ namespace ZENDANIA.Tests
             RunMain(new[] { copy }, window =>
             {
                 Gui.Get<TextBox>(window.ActiveMdiChild, "Ebiosv2C1Title").Text = "On exit";
+                Assert.Single(Gui.Answering(() => Gui.Click(window, "MenuFileExit_Click"), Gui.Press("Cancel")));
+                Assert.Equal("On exit", Gui.Get<TextBox>(Assert.Single(window.MdiChildren), "Ebiosv2C1Title").Text);
                 prompts = Gui.Answering(() => Gui.Click(window, "MenuFileExit_Click"), Gui.Press("Yes"));
             });
             Assert.Equal(new[] { "Close the risk analysis" }, prompts);
