@@ -187,8 +187,8 @@ namespace ZENDANIA
                 dgvrow.Cells[4].Value = thisAsset.CriterionT.SecurityNeed.ToString( );
                 dgvrow.Cells[4].Style.BackColor = dgvrow.Cells[4].Style.SelectionBackColor = MDIParentForm.GetColorFromLevel( thisAsset.CriterionT.SecurityNeed, true );
 
-                // Cell 0 holds "[Code] Name". The needs dialog is opened with the value of the
-                // first selected cell, so this text format matters there.
+                // Cell 0 holds "[Code] Name". The needs dialog is opened with this cell of the
+                // first selected cell's row, so this text format matters there.
                 Ebiosv2C3Needs.Rows.Add( dgvrow );
 
             }
@@ -668,7 +668,7 @@ namespace ZENDANIA
         }
 
         /// <summary>
-        /// Opens the security needs dialog for the asset in the first selected cell.
+        /// Opens the security needs dialog for the asset of the first selected cell's row.
         /// </summary>
         private void Ebiosv2C3Needs_DoubleClick( object sender, EventArgs e )
         {
@@ -695,9 +695,9 @@ namespace ZENDANIA
 
                     if ( result1 == DialogResult.Yes )
                     {
-                        // At least one cell must be selected. Its value is passed on as the asset
-                        // reference.
-                        string AssetNeed = Ebiosv2C3Needs.SelectedCells[0].Value.ToString( );
+                        // At least one cell must be selected. The name cell of its row is passed on
+                        // as the asset reference.
+                        string AssetNeed = Ebiosv2C3Needs.SelectedCells[0].OwningRow.Cells[0].Value.ToString( );
 
                         Ev2c3SaveScale( );
 
@@ -712,7 +712,7 @@ namespace ZENDANIA
                 else
                 {
 
-                    string AssetNeed = Ebiosv2C3Needs.SelectedCells[0].Value.ToString( );
+                    string AssetNeed = Ebiosv2C3Needs.SelectedCells[0].OwningRow.Cells[0].Value.ToString( );
 
                     Ev2c3SaveScale( );
 
