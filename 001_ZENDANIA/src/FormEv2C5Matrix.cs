@@ -78,6 +78,11 @@ namespace ZENDANIA
             foreach (LibE2.DAO.cObjective objective in MyParent.RAEbiosv2.Objectives)
             {
                 DataGridViewComboBoxColumn columnobjective = new DataGridViewComboBoxColumn();
+                // Level 0 is always offered, because every objective cell starts at "0".
+                if (!ranges.Contains(0))
+                {
+                    columnobjective.Items.Add("0");
+                }
                 foreach (int range in ranges)
                 {
                     columnobjective.Items.Add(range.ToString());
