@@ -130,6 +130,11 @@ namespace ZENDANIA
             foreach (cObjective oMeasure in MyParent.RAEbiosv2.Measures)
             {
                 measures = new DataGridViewComboBoxColumn();
+                //Level 0 is always offered, because every measure cell starts at "0"
+                if (!scalelevels.Contains(0))
+                {
+                    measures.Items.Add("0");
+                }
                 //Add all activated levels to the combobox
                 foreach (int level in scalelevels)
                 {
