@@ -314,8 +314,9 @@ namespace ZENDANIA {
             if (MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionD.Enabled == true) {
                 // The matching combo entry is found by string equality. The text rebuilt here must
                 // therefore match, character for character, the text added in InitializeForm. A
-                // SecurityNeed outside 0–4 matches no case, so the combo keeps whatever it showed
-                // for the previous asset, and that value is saved on the next switch.
+                // SecurityNeed with no combo entry leaves the combo blank, and SaveAsset then keeps
+                // the stored level.
+                ComboBoxNeedD.SelectedIndex = -1;
                 switch (asset.CriterionD.SecurityNeed) {
                     case 0:
                         ComboBoxNeedD.SelectedItem = string.Format("{0} 0 : {1}", lg_ResourceManager.GetString("Global_Level"), MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionD.Levels.Level0.Description);
@@ -336,6 +337,7 @@ namespace ZENDANIA {
                 TextBoxD.Text = asset.CriterionD.Description;
             }
             if (MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionI.Enabled == true) {
+                ComboBoxNeedI.SelectedIndex = -1;
                 switch (asset.CriterionI.SecurityNeed) {
                     case 0:
                         ComboBoxNeedI.SelectedItem = string.Format("{0} 0 : {1}", lg_ResourceManager.GetString("Global_Level"), MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionI.Levels.Level0.Description);
@@ -357,6 +359,7 @@ namespace ZENDANIA {
             }
 
             if (MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionC.Enabled == true) {
+                ComboBoxNeedC.SelectedIndex = -1;
                 switch (asset.CriterionC.SecurityNeed) {
                     case 0:
                         ComboBoxNeedC.SelectedItem = string.Format("{0} 0 : {1}", lg_ResourceManager.GetString("Global_Level"), MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionC.Levels.Level0.Description);
@@ -377,6 +380,7 @@ namespace ZENDANIA {
                 TextBoxC.Text = asset.CriterionC.Description;
             }
             if (MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionT.Enabled == true) {
+                ComboBoxNeedT.SelectedIndex = -1;
                 switch (asset.CriterionT.SecurityNeed) {
                     case 0:
                         ComboBoxNeedT.SelectedItem = string.Format("{0} 0 : {1}", lg_ResourceManager.GetString("Global_Level"), MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionT.Levels.Level0.Description);
@@ -399,33 +403,33 @@ namespace ZENDANIA {
         }
 
         /// <summary>
-        /// Relies on the combo having a selection. InitializeForm always sets one for an enabled
-        /// criterion, and SaveAsset only calls this for visible groups.
+        /// Takes the level from the combo. With no selection, because the stored level has no
+        /// entry in the scale, the stored level is kept. SaveAsset only calls this for visible groups.
         /// </summary>
-        private LibE2.DAO.cAssetCriterion SetCriterionD() {
+        private LibE2.DAO.cAssetCriterion SetCriterionD(int storedneed) {
             return new LibE2.DAO.cAssetCriterion {
-                SecurityNeed = GetLevel(ComboBoxNeedD.SelectedItem.ToString()),
+                SecurityNeed = ComboBoxNeedD.SelectedIndex < 0 ? storedneed : GetLevel(ComboBoxNeedD.SelectedItem.ToString()),
                 Description = TextBoxD.Text
             };
         }
 
-        private LibE2.DAO.cAssetCriterion SetCriterionI() {
+        private LibE2.DAO.cAssetCriterion SetCriterionI(int storedneed) {
             return new LibE2.DAO.cAssetCriterion {
-                SecurityNeed = GetLevel(ComboBoxNeedI.SelectedItem.ToString()),
+                SecurityNeed = ComboBoxNeedI.SelectedIndex < 0 ? storedneed : GetLevel(ComboBoxNeedI.SelectedItem.ToString()),
                 Description = TextBoxI.Text
             };
         }
 
-        private LibE2.DAO.cAssetCriterion SetCriterionC() {
+        private LibE2.DAO.cAssetCriterion SetCriterionC(int storedneed) {
             return new LibE2.DAO.cAssetCriterion {
-                SecurityNeed = GetLevel(ComboBoxNeedC.SelectedItem.ToString()),
+                SecurityNeed = ComboBoxNeedC.SelectedIndex < 0 ? storedneed : GetLevel(ComboBoxNeedC.SelectedItem.ToString()),
                 Description = TextBoxC.Text
             };
         }
 
-        private LibE2.DAO.cAssetCriterion SetCriterionT() {
+        private LibE2.DAO.cAssetCriterion SetCriterionT(int storedneed) {
             return new LibE2.DAO.cAssetCriterion {
-                SecurityNeed = GetLevel(ComboBoxNeedT.SelectedItem.ToString()),
+                SecurityNeed = ComboBoxNeedT.SelectedIndex < 0 ? storedneed : GetLevel(ComboBoxNeedT.SelectedItem.ToString()),
                 Description = TextBoxT.Text
             };
         }
@@ -499,16 +503,16 @@ namespace ZENDANIA {
             // Control.Visible reads false while the form itself is hidden, so criteria are only
             // written while the dialog is on screen.
             if (GroupBoxD.Visible) {
-                asset.CriterionD = new LibE2.DAO.cAssetCriterion(SetCriterionD());
+                asset.CriterionD = new LibE2.DAO.cAssetCriterion(SetCriterionD(asset.CriterionD.SecurityNeed));
             }
             if (GroupBoxI.Visible) {
-                asset.CriterionI = new LibE2.DAO.cAssetCriterion(SetCriterionI());
+                asset.CriterionI = new LibE2.DAO.cAssetCriterion(SetCriterionI(asset.CriterionI.SecurityNeed));
             }
             if (GroupBoxC.Visible) {
-                asset.CriterionC = new LibE2.DAO.cAssetCriterion(SetCriterionC());
+                asset.CriterionC = new LibE2.DAO.cAssetCriterion(SetCriterionC(asset.CriterionC.SecurityNeed));
             }
             if (GroupBoxT.Visible) {
-                asset.CriterionT = new LibE2.DAO.cAssetCriterion(SetCriterionT());
+                asset.CriterionT = new LibE2.DAO.cAssetCriterion(SetCriterionT(asset.CriterionT.SecurityNeed));
             }
             // Called on every save, even when no group is shown.
             MyParent.RAEbiosv2.UpdateAsset(asset);
