@@ -558,6 +558,7 @@ namespace ZENDANIA
                 MessageBoxIcon.Warning);
 
             if (answer != DialogResult.Yes) { return; }
+            if (string.IsNullOrEmpty(TextBoxId.Text)) { return; }
 
             // Removes the vulnerability whose id is in the hidden TextBoxId, which is the one
             // currently loaded in the edit fields.
