@@ -243,7 +243,8 @@ namespace ZENDANIA
 						// The copy overwrites an existing target and must run before Close, while
 						// the child still owns its source file. The child is then reopened from
 						// the new path.
-						File.Copy(tmp_srafile, TempSRAFile, true);
+						if (!String.Equals(Path.GetFullPath(tmp_srafile), Path.GetFullPath(TempSRAFile), StringComparison.OrdinalIgnoreCase))
+							File.Copy(tmp_srafile, TempSRAFile, true);
 						tmp_SRAEv2lightForm.Close();
 						LoadSRAFile(TempSRAFile);
 						XmlConfigFile.SetOpenLastRAPath(TempSRAFile);
@@ -253,7 +254,8 @@ namespace ZENDANIA
 						SRAEv2Form tmp_SRAEv2Form = new SRAEv2Form();
 						tmp_SRAEv2Form = (SRAEv2Form)ActiveMdiChild;
 						String tmp_srafile = tmp_SRAEv2Form.SRAFile;
-						File.Copy(tmp_srafile, TempSRAFile, true);
+						if (!String.Equals(Path.GetFullPath(tmp_srafile), Path.GetFullPath(TempSRAFile), StringComparison.OrdinalIgnoreCase))
+							File.Copy(tmp_srafile, TempSRAFile, true);
 						tmp_SRAEv2Form.Close();
 						LoadSRAFile(TempSRAFile);
 						XmlConfigFile.SetOpenLastRAPath(TempSRAFile);
@@ -383,8 +385,8 @@ namespace ZENDANIA
 		{
 			String[] my_dropped_files = (String[])e.Data.GetData(DataFormats.FileDrop);
 			// This local shadows the static TempSRAFile, so a drop never changes the shared field.
-			// For a single dropped file, the joined string is just that path.
-			String TempSRAFile = String.Join("", my_dropped_files);
+			// Only the first dropped file is used.
+			String TempSRAFile = my_dropped_files[0];
 
 			// The extension comparison is case-sensitive, so ".ESRA" is rejected like any other
 			// extension.
