@@ -149,6 +149,9 @@ namespace ZENDANIA
 			else
 			{
 				MessageBox.Show("Fonctionnalité non encore développée, bascule en version 2.");
+				lo_Settings.EbiosVersion = "EBIOS v2";
+				LibE2.DAO.XmlRiskAnalysisFile.CreateFile(loa_File, lo_Settings);
+				MDIParentForm.TempSRAFile = loa_File;
 			}			
 			Close();
 		}
