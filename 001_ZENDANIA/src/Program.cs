@@ -96,15 +96,15 @@ namespace ZENDANIA
             if (!File.Exists(string.Format(@"{0}\EBIOS v2\Tools en-US\Templates\[ZENDANIA] Default Template.xlsx", XmlConfigFile.UserSettingsPath)))
             {
                 Directory.CreateDirectory(string.Format(@"{0}\EBIOS v2\Tools en-US\Templates", XmlConfigFile.UserSettingsPath));
-                // The source path is relative to the current directory, so this copy only finds
-                // the template when the program is started from its install folder.
-                File.Copy(@"Templates\en-US\[ZENDANIA] Default Template.xlsx", string.Format(@"{0}\EBIOS v2\Tools en-US\Templates\[ZENDANIA] Default Template.xlsx", XmlConfigFile.UserSettingsPath), true);
+                // The source path is resolved from the install folder, whatever the current
+                // directory is when the program is started.
+                File.Copy(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"Templates\en-US\[ZENDANIA] Default Template.xlsx"), string.Format(@"{0}\EBIOS v2\Tools en-US\Templates\[ZENDANIA] Default Template.xlsx", XmlConfigFile.UserSettingsPath), true);
             }
 
             if (!File.Exists(string.Format(@"{0}\EBIOS v2\Tools fr-FR\Templates\[ZENDANIA] Modèle par défaut.xlsx", XmlConfigFile.UserSettingsPath)))
             {
                 Directory.CreateDirectory(string.Format(@"{0}\EBIOS v2\Tools fr-FR\Templates", XmlConfigFile.UserSettingsPath));
-                File.Copy(@"Templates\fr-FR\[ZENDANIA] Modèle par défaut.xlsx", string.Format(@"{0}\EBIOS v2\Tools fr-FR\Templates\[ZENDANIA] Modèle par défaut.xlsx", XmlConfigFile.UserSettingsPath), true);
+                File.Copy(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), @"Templates\fr-FR\[ZENDANIA] Modèle par défaut.xlsx"), string.Format(@"{0}\EBIOS v2\Tools fr-FR\Templates\[ZENDANIA] Modèle par défaut.xlsx", XmlConfigFile.UserSettingsPath), true);
             }
         }
     }
