@@ -448,7 +448,7 @@ namespace ZENDANIA
             bool tmpisok = false;
             foreach (DataGridViewRow dataGridViewRow in Ebiosv2C4ScaleLevelsDGV.Rows)
             {
-                if (!(string.IsNullOrEmpty(dataGridViewRow.Cells[2].Value.ToString())) && string.Compare(dataGridViewRow.Cells[2].Value.ToString(),
+                if (!(string.IsNullOrEmpty(System.Convert.ToString(dataGridViewRow.Cells[2].Value))) && string.Compare(dataGridViewRow.Cells[2].Value.ToString(),
                         String.Format("[{0}]", lg_ResourceManager.GetString("Global_UnusedValue"))) != 0)
                 {
                     tmpisok = true;
