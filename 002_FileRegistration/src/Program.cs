@@ -36,38 +36,49 @@ namespace FileRegistration
         private static bool RegisterFileExtention(bool register)
         {
             bool flag = false;
-            if (register)
+            try
             {
-                // Registration writes to the classes root and needs the rights to write there.
-                RegistryKey registryKey = Registry.ClassesRoot.CreateSubKey(".esra");
-                registryKey.SetValue(null, "FileESRA", RegistryValueKind.String);
-                registryKey.Close();
-                registryKey = Registry.ClassesRoot.CreateSubKey("FileESRA");
-                registryKey.SetValue(null, "EBIOS Security Risk Assessment", RegistryValueKind.String);
-                registryKey.Close();
-                registryKey = Registry.ClassesRoot.CreateSubKey("FileESRA\\DefaultIcon");
-                // The icon and command paths come from the current working directory, not the
-                // executable's folder, so this must run with the application folder as working
-                // directory or the registered paths point elsewhere.
-                registryKey.SetValue(null, string.Format("{0}\\Images\\FileESRA.ico,0", System.Environment.CurrentDirectory), RegistryValueKind.String);
-                registryKey.Close();
-                registryKey = Registry.ClassesRoot.CreateSubKey("FileESRA\\Shell\\OpenSRA");
-                registryKey.SetValue(null, "ESR Manager", RegistryValueKind.String);
-                registryKey.Close();
-                registryKey = Registry.ClassesRoot.CreateSubKey("FileESRA\\Shell\\OpenSRA\\command");
-                // %L passes the opened document's long path; both paths are quoted so folders with
-                // spaces stay one argument each.
-                registryKey.SetValue(null, string.Format("\"{0}\\ZENDANIA.exe\" \"%L\"", System.Environment.CurrentDirectory), RegistryValueKind.String);
-                registryKey.Close();
-                flag = true;
+                if (register)
+                {
+                    // Registration writes to the classes root and needs the rights to write there.
+                    RegistryKey registryKey = Registry.ClassesRoot.CreateSubKey(".esra");
+                    registryKey.SetValue(null, "FileESRA", RegistryValueKind.String);
+                    registryKey.Close();
+                    registryKey = Registry.ClassesRoot.CreateSubKey("FileESRA");
+                    registryKey.SetValue(null, "EBIOS Security Risk Assessment", RegistryValueKind.String);
+                    registryKey.Close();
+                    registryKey = Registry.ClassesRoot.CreateSubKey("FileESRA\\DefaultIcon");
+                    // The icon and command paths come from the current working directory, not the
+                    // executable's folder, so this must run with the application folder as working
+                    // directory or the registered paths point elsewhere.
+                    registryKey.SetValue(null, string.Format("{0}\\Images\\FileESRA.ico,0", System.Environment.CurrentDirectory), RegistryValueKind.String);
+                    registryKey.Close();
+                    registryKey = Registry.ClassesRoot.CreateSubKey("FileESRA\\Shell\\OpenSRA");
+                    registryKey.SetValue(null, "ESR Manager", RegistryValueKind.String);
+                    registryKey.Close();
+                    registryKey = Registry.ClassesRoot.CreateSubKey("FileESRA\\Shell\\OpenSRA\\command");
+                    // %L passes the opened document's long path; both paths are quoted so folders with
+                    // spaces stay one argument each.
+                    registryKey.SetValue(null, string.Format("\"{0}\\ZENDANIA.exe\" \"%L\"", System.Environment.CurrentDirectory), RegistryValueKind.String);
+                    registryKey.Close();
+                    flag = true;
+                }
+                else
+                {
+                    // The false argument means a missing key is not an error, so unregistering twice
+                    // still succeeds.
+                    Registry.ClassesRoot.DeleteSubKeyTree(".esra", false);
+                    Registry.ClassesRoot.DeleteSubKeyTree("FileESRA", false);
+                    flag = true;
+                }
             }
-            else
+            catch (UnauthorizedAccessException)
             {
-                // The false argument means a missing key is not an error, so unregistering twice
-                // still succeeds.
-                Registry.ClassesRoot.DeleteSubKeyTree(".esra", false);
-                Registry.ClassesRoot.DeleteSubKeyTree("FileESRA", false);
-                flag = true;
+                flag = false;
+            }
+            catch (System.Security.SecurityException)
+            {
+                flag = false;
             }
             return flag;
         }
