@@ -337,8 +337,8 @@ namespace LibCore
             }
         }
         /// <summary>
-        /// The loop only finds a local that is never used. The method returns the element passed
-        /// in, not its first child element.
+        /// Returns the first child element of the element passed in, or null when it has no child
+        /// element.
         /// </summary>
         public static XmlElement XEleGetFirstElementOfElement(XmlElement oXmlElement)
         {
@@ -347,19 +347,20 @@ namespace LibCore
             {
                 oXmlNodeList = oXmlElement.ChildNodes;
                 bool init = true;
+                XmlElement firstChild = null;
                 foreach (XmlNode oXmlNode in oXmlNodeList)
                 {
                     if (oXmlNode.NodeType == XmlNodeType.Element)
                     {
                         if (init)
                         {
-                            XmlElement firstChild = (XmlElement)oXmlNode;
+                            firstChild = (XmlElement)oXmlNode;
                             init = false;
                         }
                     }
 
                 }
-                return oXmlElement;
+                return firstChild;
             }
             catch (XPathException xPathExceptionEx)
             {
@@ -711,8 +712,9 @@ namespace LibCore
             return ret;
         }
         /// <summary>
-        /// Looks up the attribute on oXmlElement and on each matching sibling. If either one lacks
-        /// it, XAttGetValueOfAttribute gets null and throws NullReferenceException.
+        /// Looks up the attribute on oXmlElement and on each matching sibling. If oXmlElement lacks
+        /// it, XAttGetValueOfAttribute gets null and throws NullReferenceException. A sibling that
+        /// lacks it never counts as a match.
         /// </summary>
         public static bool XEleContainsSameElementWithSameAttribute(XmlElement parent, XmlElement oXmlElement,String attribute)
         {
@@ -729,7 +731,8 @@ namespace LibCore
                                 (xmlNode.ChildNodes.Count == 0))
                                 if (xmlNode.Name.ToLower() == oXmlElement.Name.ToLower())
                                 {
-                                    String tmp = XAttGetValueOfAttribute(XAttGetAttributeOfElement((XmlElement)xmlNode, attribute));
+                                    XmlAttribute tmpAttribute = XAttGetAttributeOfElement((XmlElement)xmlNode, attribute);
+                                    String tmp = tmpAttribute == null ? null : tmpAttribute.Value;
                                     if (String.Compare(value, tmp) == 0)
                                         ret = true;
                                 }
@@ -977,17 +980,16 @@ namespace LibCore
         }
 
         /// <summary>
-        /// Moves the attribute found by the path in front of oXmlAttribute, then removes the
-        /// attribute named like oXmlAttribute. The second argument must already belong to an
-        /// element, or the first line throws.
+        /// Puts oXmlAttribute in front of the attribute found by the path, then removes that old
+        /// attribute, so oXmlAttribute takes its place.
         /// </summary>
         public static void XAttUpdateAttribute(String xpath, XmlAttribute oXmlAttribute)
         {
             XmlAttribute oOldXmlAttribute = (XmlAttribute)XmlDocument.SelectSingleNode(xpath);
-            oXmlAttribute.OwnerElement.Attributes.InsertBefore(oOldXmlAttribute, oXmlAttribute);
+            oOldXmlAttribute.OwnerElement.Attributes.InsertBefore(oXmlAttribute, oOldXmlAttribute);
 
-            if (oXmlAttribute.OwnerElement != null)
-                oXmlAttribute.OwnerElement.RemoveAttribute(oXmlAttribute.Name);
+            if (oOldXmlAttribute.OwnerElement != null)
+                oOldXmlAttribute.OwnerElement.RemoveAttributeNode(oOldXmlAttribute);
         }
         /// <summary>
         /// Puts the new attribute before the old one, then removes by the old name. If both share a
