@@ -146,13 +146,13 @@ namespace ZENDANIA
 		}
 
 		/// <summary>
-		/// Builds a criterion from the [D] controls. ComboBoxNeedD must have a selection, and only
-		/// impacts that resolve to an id are kept.
+		/// Builds a criterion from the [D] controls. With no selection in ComboBoxNeedD, the stored
+		/// level is kept. Only impacts that resolve to an id are kept.
 		/// </summary>
-		private LibE2.DAO.cAssetCriterion SetCriterionD()
+		private LibE2.DAO.cAssetCriterion SetCriterionD(int storedneed)
 		{
 			LibE2.DAO.cAssetCriterion tmpCriterion = new LibE2.DAO.cAssetCriterion();
-			tmpCriterion.SecurityNeed = this.GetLevel(this.ComboBoxNeedD.SelectedItem.ToString());
+			tmpCriterion.SecurityNeed = this.ComboBoxNeedD.SelectedIndex < 0 ? storedneed : this.GetLevel(this.ComboBoxNeedD.SelectedItem.ToString());
 			tmpCriterion.Description = this.TextBoxD.Text;
 			int relatedimpactid;
 			for (int i = 0; i < this.ListBoxImpactsD.SelectedItems.Count; i++)
@@ -172,10 +172,10 @@ namespace ZENDANIA
 		/// <summary>
 		/// Same as SetCriterionD, for the integrity controls.
 		/// </summary>
-		private LibE2.DAO.cAssetCriterion SetCriterionI()
+		private LibE2.DAO.cAssetCriterion SetCriterionI(int storedneed)
 		{
 			LibE2.DAO.cAssetCriterion tmpCriterion = new LibE2.DAO.cAssetCriterion();
-			tmpCriterion.SecurityNeed = this.GetLevel(this.ComboBoxNeedI.SelectedItem.ToString());
+			tmpCriterion.SecurityNeed = this.ComboBoxNeedI.SelectedIndex < 0 ? storedneed : this.GetLevel(this.ComboBoxNeedI.SelectedItem.ToString());
 			tmpCriterion.Description = this.TextBoxI.Text;
 			int relatedimpactid;
 			for (int i = 0; i < this.ListBoxImpactsI.SelectedItems.Count; i++)
@@ -192,10 +192,10 @@ namespace ZENDANIA
 		/// <summary>
 		/// Same as SetCriterionD, for the confidentiality controls.
 		/// </summary>
-		private LibE2.DAO.cAssetCriterion SetCriterionC()
+		private LibE2.DAO.cAssetCriterion SetCriterionC(int storedneed)
 		{
 			LibE2.DAO.cAssetCriterion tmpCriterion = new LibE2.DAO.cAssetCriterion();
-			tmpCriterion.SecurityNeed = this.GetLevel(this.ComboBoxNeedC.SelectedItem.ToString());
+			tmpCriterion.SecurityNeed = this.ComboBoxNeedC.SelectedIndex < 0 ? storedneed : this.GetLevel(this.ComboBoxNeedC.SelectedItem.ToString());
 			tmpCriterion.Description = this.TextBoxC.Text;
 			int relatedimpactid;
 			for (int i = 0; i < this.ListBoxImpactsC.SelectedItems.Count; i++)
@@ -213,10 +213,10 @@ namespace ZENDANIA
 		/// <summary>
 		/// Same as SetCriterionD, for the traceability controls.
 		/// </summary>
-		private LibE2.DAO.cAssetCriterion SetCriterionT()
+		private LibE2.DAO.cAssetCriterion SetCriterionT(int storedneed)
 		{
 			LibE2.DAO.cAssetCriterion tmpCriterion = new LibE2.DAO.cAssetCriterion();
-			tmpCriterion.SecurityNeed = this.GetLevel(this.ComboBoxNeedT.SelectedItem.ToString());
+			tmpCriterion.SecurityNeed = this.ComboBoxNeedT.SelectedIndex < 0 ? storedneed : this.GetLevel(this.ComboBoxNeedT.SelectedItem.ToString());
 			tmpCriterion.Description = this.TextBoxT.Text;
 			int relatedimpactid;
 			for (int i = 0; i < this.ListBoxImpactsT.SelectedItems.Count; i++)
@@ -489,8 +489,9 @@ namespace ZENDANIA
 			//Besoin de disponibilité
 			if (this.MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionD.Enabled)
 			{
-				// A need outside 0–4 matches no case, so the combo keeps whatever selection it
-				// already had.
+				// A level with no combo entry leaves the combo blank, and SaveAsset then keeps the
+				// stored level.
+				this.ComboBoxNeedD.SelectedIndex = -1;
 				switch (asset.CriterionD.SecurityNeed)
 				{
 					case 0:
@@ -527,6 +528,7 @@ namespace ZENDANIA
 			//Besoin d'intégrité
 			if (this.MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionI.Enabled)
 			{
+				this.ComboBoxNeedI.SelectedIndex = -1;
 				switch (asset.CriterionI.SecurityNeed)
 				{
 					case 0:
@@ -557,6 +559,7 @@ namespace ZENDANIA
 			//Besoin de confidentialité
 			if (this.MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionC.Enabled)
 			{
+				this.ComboBoxNeedC.SelectedIndex = -1;
 				switch (asset.CriterionC.SecurityNeed)
 				{
 					case 0:
@@ -587,6 +590,7 @@ namespace ZENDANIA
 			//Besoin de traçabilité
 			if (this.MyParent.RAEbiosv2.ScaleSecurityNeeds.CriterionT.Enabled)
 			{
+				this.ComboBoxNeedT.SelectedIndex = -1;
 				switch (asset.CriterionT.SecurityNeed)
 				{
 					case 0:
@@ -709,10 +713,10 @@ namespace ZENDANIA
 			LibE2.DAO.cAsset asset = this.MyParent.RAEbiosv2.Assets.Find(delegate(LibE2.DAO.cAsset searchasset) { return searchasset.Id == assetid; });
 			// Visible reflects whether the box is actually displayed, so this must run while the
 			// form is shown. Criteria whose box is hidden keep their stored values.
-			if (this.GroupBoxD.Visible) { asset.CriterionD = new LibE2.DAO.cAssetCriterion(this.SetCriterionD()); }
-			if (this.GroupBoxI.Visible) { asset.CriterionI = new LibE2.DAO.cAssetCriterion(this.SetCriterionI()); }
-			if (this.GroupBoxC.Visible) { asset.CriterionC = new LibE2.DAO.cAssetCriterion(this.SetCriterionC()); }
-			if (this.GroupBoxT.Visible) { asset.CriterionT = new LibE2.DAO.cAssetCriterion(this.SetCriterionT()); }
+			if (this.GroupBoxD.Visible) { asset.CriterionD = new LibE2.DAO.cAssetCriterion(this.SetCriterionD(asset.CriterionD.SecurityNeed)); }
+			if (this.GroupBoxI.Visible) { asset.CriterionI = new LibE2.DAO.cAssetCriterion(this.SetCriterionI(asset.CriterionI.SecurityNeed)); }
+			if (this.GroupBoxC.Visible) { asset.CriterionC = new LibE2.DAO.cAssetCriterion(this.SetCriterionC(asset.CriterionC.SecurityNeed)); }
+			if (this.GroupBoxT.Visible) { asset.CriterionT = new LibE2.DAO.cAssetCriterion(this.SetCriterionT(asset.CriterionT.SecurityNeed)); }
 
 			// Hands the modified asset back to the analysis.
 			this.MyParent.RAEbiosv2.UpdateAsset(asset);
