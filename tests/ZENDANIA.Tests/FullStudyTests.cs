@@ -229,6 +229,15 @@ namespace ZENDANIA.Tests
             Assert.Equal(new object[] { "[F01] Payroll", "2", "0", "0", "0" }, Gui.Get<DataGridView>(window, "Ebiosv2C3Needs").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal(new object[] { "[I01] Customer file", "0", "0", "4", "1" }, Gui.Get<DataGridView>(window, "Ebiosv2C3Needs").Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
             Assert.Equal(new[] { 2 }, window.RAEbiosv2.Assets[0].CriterionD.RelatedImpactIds);
+            // A double-click on a need cell opens the dialog on that row's asset. A level that the
+            // scale no longer offers stays stored.
+            DataGridView needs = Gui.Get<DataGridView>(window, "Ebiosv2C3Needs");
+            needs.CurrentCell = needs.Rows[1].Cells[1];
+            Gui.Get<DataGridView>(window, "Ebiosv2C3ScaleCriterionCLevels").Rows[4].Cells[0].Value = false;
+            object shown = null;
+            Dialog(window, "Ebiosv2C3Needs_DoubleClick", f => { shown = Gui.Get<ListBox>(f, "ListBoxAssets").SelectedItem; Gui.Click(f, "ButtonOK_Click"); });
+            Assert.Equal("[I01] Customer file", shown);
+            Assert.Equal(4, window.RAEbiosv2.Assets[1].CriterionC.SecurityNeed);
         }
 
         [Fact]
@@ -300,6 +309,9 @@ namespace ZENDANIA.Tests
                 Gui.Click(f, "ButtonOK_Click");
             });
             Assert.Equal(new[] { "Obj01 4:1 2:", "Obj02 4: 2:2" }, window.RAEbiosv2.Objectives.Select(o => o.Code + " 4:" + string.Join(",", o.CoveredItemsLevel4) + " 2:" + string.Join(",", o.CoveredItemsLevel2)));
+            // With level 0 left out of the scale, a cell's "0" (not covered) is still one of its choices.
+            Gui.Get<DataGridView>(window, "Ebiosv2C5ScaleLevelsDGV").Rows[0].Cells[0].Value = false;
+            Dialog(window, "Ebiosv2C5MatriButton_Click", f => Assert.All(Gui.Get<DataGridView>(f, "Matrix").Rows.Cast<DataGridViewRow>().Skip(1).SelectMany(r => r.Cells.OfType<DataGridViewComboBoxCell>()), c => Assert.Contains(c.Value, c.Items.Cast<object>())));
         }
 
         [Fact]

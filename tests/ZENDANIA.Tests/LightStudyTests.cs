@@ -176,6 +176,14 @@ namespace ZENDANIA.Tests
             Assert.Equal(4, window.RAEbiosv2.Assets[1].CriterionD.SecurityNeed);
             Assert.Equal("Orders stop", window.RAEbiosv2.Assets[1].CriterionD.Description);
             Assert.Equal(new object[] { "[I01] Customers", "4" }, new[] { needs.Rows[1].Cells[0].Value, needs.Rows[1].Cells[1].Value });
+            // A level that the scale no longer offers stays stored.
+            Get<DataGridView>(window, "Ebiosv2C3ScaleCriterionDLevels").Rows[4].Cells[0].Value = false;
+            Gui.Answering(() => Gui.Click(window, "Ebiosv2C3NeedButton_Click"), dialog =>
+            {
+                Get<ListBox>(dialog, "ListBoxAssets").SelectedIndex = 1;
+                Gui.Click(dialog, "ButtonOK_Click");
+            });
+            Assert.Equal(4, window.RAEbiosv2.Assets[1].CriterionD.SecurityNeed);
             // The selected asset's name stays readable.
             DataGridViewCellStyle style = needs.Rows[1].Cells[0].InheritedStyle;
             Assert.NotEqual(style.SelectionBackColor.ToArgb(), style.SelectionForeColor.ToArgb());
@@ -323,6 +331,17 @@ namespace ZENDANIA.Tests
             // Step 3 with the new study's empty opportunity scale, then with no vulnerability.
             Tab(window, 2);
             Assert.Equal(new[] { warning }, Gui.Answering(() => Gui.Click(window, "Ebiosv2C4VulnButton_Click")));
+            // A level description cleared in the grid (null) counts as empty too.
+            Get<DataGridView>(window, "Ebiosv2C4ScaleLevelsDGV").Rows[0].Cells[2].Value = null;
+            Assert.Equal(new[] { warning }, Gui.Answering(() => Gui.Click(window, "Ebiosv2C4VulnButton_Click")));
+            // With a scale but no vulnerability yet, Delete in the dialog removes nothing.
+            Get<ComboBox>(window, "Ebiosv2C4Scales").SelectedIndex = 1;
+            Gui.Answering(() => Gui.Click(window, "Ebiosv2C4VulnButton_Click"), dialog =>
+            {
+                Gui.Answering(() => Gui.Click(dialog, "ButtonDelete_Click"), Gui.Press("Yes"));
+                dialog.Close();
+            });
+            Assert.Empty(window.RAEbiosv2.ThreatVulnerabilities);
             Assert.Equal(new[] { warning }, Gui.Answering(() => Gui.Click(window, "Ebiosv2C4VulnMatrixButton_Click")));
             Tab(window, 3);
             Assert.Equal(new[] { warning }, Gui.Answering(() => Gui.Click(window, "Ebiosv2C5RiskButton_Click")));

@@ -97,6 +97,8 @@ namespace ZENDANIA.Tests
             Assert.StartsWith(TestEnv.Root, Settings);
             foreach (string file in files) File.Delete(Path.Combine(Settings, file));
             string title = null, menu = null;
+            // Started from another folder, as through the .esra file association.
+            Directory.SetCurrentDirectory(TestEnv.Root);
             RunMain(new string[0], main => { title = main.Text; menu = main.MainMenuStrip.Items[0].Text; Assert.Null(main.ActiveMdiChild); });
             Assert.All(files, file => Assert.True(File.Exists(Path.Combine(Settings, file)), file));
             Assert.Equal("fr-FR", XmlConfigFile.GetDefaultLanguage());
@@ -131,6 +133,11 @@ namespace ZENDANIA.Tests
             MDIParentForm window = ShownMain();
             Gui.Call(window, "MDIParentForm_DragDrop", window, drop);
             Assert.Equal(file, ((SRAEv2lightForm)window.ActiveMdiChild).SRAFile);
+            Close(window);
+            // Of two dropped studies, the first is opened.
+            window = ShownMain();
+            Gui.Call(window, "MDIParentForm_DragDrop", window, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { other, file }), 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
+            Assert.Equal(other, ((SRAEv2Form)Assert.Single(window.MdiChildren)).SRAFile);
             Close(window);
         }
 
@@ -167,6 +174,9 @@ namespace ZENDANIA.Tests
             Assert.Equal(copy, ((SRAEv2Form)Assert.Single(main.MdiChildren)).SRAFile);
             Assert.Equal("Saved", new LibE2.RiskAnalysis(copy, "en-US").RASettings.Title);
             Assert.Equal(copy, XmlConfigFile.GetOpenLastRAPath());
+            // Save As onto the open study's own file keeps it open.
+            Gui.Answering(() => Gui.Click(main, "MenuFileSaveAs_Click"), form => form.BeginInvoke((Action)(() => Choose(copy)(form))), Gui.Press("OK"), Gui.Press("No"));
+            Assert.Equal(copy, ((SRAEv2Form)Assert.Single(main.MdiChildren)).SRAFile);
 
             Gui.Answering(() => Gui.Click(main, "MenuFileClose_Click"), Gui.Press("Cancel"));
             Assert.Single(main.MdiChildren);
