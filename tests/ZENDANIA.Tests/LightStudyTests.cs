@@ -14,7 +14,7 @@ using Xunit;
 namespace ZENDANIA.Tests
 {
     /// <summary>
-    /// The "v2 light" study window (jobs 12-16): a study made by File > New, filled step by step
+    /// The "v2 light" study window: a study made by File > New, filled step by step
     /// through the window's buttons and the dialogs they open, saved and exported.
     /// </summary>
     public class LightStudyTests : IDisposable

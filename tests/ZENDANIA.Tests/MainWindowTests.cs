@@ -12,7 +12,7 @@ using Xunit;
 
 namespace ZENDANIA.Tests
 {
-    /// <summary>Jobs 1-11: the main window, File > New, the settings windows, About and cascade.</summary>
+    /// <summary>The main window, File > New, the settings windows, About and cascade.</summary>
     public class MainWindowTests
     {
         static readonly Assembly Program = typeof(MDIParentForm).Assembly;
