@@ -204,14 +204,12 @@ namespace ZENDANIA
 				// order is kept in save-as, close and child activation.
 				if (ActiveMdiChild.Text.Contains("EBIOS v2 ("))
 				{
-					SRAEv2lightForm tmp_SRAEv2lightForm = new SRAEv2lightForm();
-					tmp_SRAEv2lightForm = (SRAEv2lightForm)ActiveMdiChild;
+					SRAEv2lightForm tmp_SRAEv2lightForm = (SRAEv2lightForm)ActiveMdiChild;
 					tmp_SRAEv2lightForm.SaveEbiosv2();
 				}
 				else if (ActiveMdiChild.Text.Contains("EBIOS v2"))
 				{
-					SRAEv2Form tmp_SRAEv2Form = new SRAEv2Form();
-					tmp_SRAEv2Form = (SRAEv2Form)ActiveMdiChild;
+					SRAEv2Form tmp_SRAEv2Form = (SRAEv2Form)ActiveMdiChild;
 					tmp_SRAEv2Form.SaveEbiosv2();
 				}
 				else if (ActiveMdiChild.Text.Contains("EBIOS 2010"))
@@ -237,8 +235,7 @@ namespace ZENDANIA
 				{
 					if (ActiveMdiChild.Text.Contains("EBIOS v2 ("))
 					{
-						SRAEv2lightForm tmp_SRAEv2lightForm = new SRAEv2lightForm();
-						tmp_SRAEv2lightForm = (SRAEv2lightForm)ActiveMdiChild;
+						SRAEv2lightForm tmp_SRAEv2lightForm = (SRAEv2lightForm)ActiveMdiChild;
 						String tmp_srafile = tmp_SRAEv2lightForm.SRAFile;
 						// The copy overwrites an existing target and must run before Close, while
 						// the child still owns its source file. The child is then reopened from
@@ -251,8 +248,7 @@ namespace ZENDANIA
 					}
 					else if (ActiveMdiChild.Text.Contains("EBIOS v2"))
 					{
-						SRAEv2Form tmp_SRAEv2Form = new SRAEv2Form();
-						tmp_SRAEv2Form = (SRAEv2Form)ActiveMdiChild;
+						SRAEv2Form tmp_SRAEv2Form = (SRAEv2Form)ActiveMdiChild;
 						String tmp_srafile = tmp_SRAEv2Form.SRAFile;
 						if (!String.Equals(Path.GetFullPath(tmp_srafile), Path.GetFullPath(TempSRAFile), StringComparison.OrdinalIgnoreCase))
 							File.Copy(tmp_srafile, TempSRAFile, true);
@@ -273,14 +269,12 @@ namespace ZENDANIA
 			{
 				if (ActiveMdiChild.Text.Contains("EBIOS v2 ("))
 				{
-					SRAEv2lightForm tmp_SRAEv2lightForm = new SRAEv2lightForm();
-					tmp_SRAEv2lightForm = (SRAEv2lightForm)ActiveMdiChild;
+					SRAEv2lightForm tmp_SRAEv2lightForm = (SRAEv2lightForm)ActiveMdiChild;
 					tmp_SRAEv2lightForm.Close();
 				}
 				else if (ActiveMdiChild.Text.Contains("EBIOS v2"))
 				{
-					SRAEv2Form tmp_SRAEv2Form = new SRAEv2Form();
-					tmp_SRAEv2Form = (SRAEv2Form)ActiveMdiChild;
+					SRAEv2Form tmp_SRAEv2Form = (SRAEv2Form)ActiveMdiChild;
 					tmp_SRAEv2Form.Close();
 				}
 				else if (ActiveMdiChild.Text.Contains("EBIOS 2010"))
